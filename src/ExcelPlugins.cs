@@ -117,6 +117,38 @@ namespace ScreenPad_Office
         }
 
 
+        /// <summary>
+        /// 將Excel的事件導向到自定義方法
+        /// </summary>
+        private void SetExcelEvent()
+        {
+            excelApp.WindowActivate += new AppEvents_WindowActivateEventHandler(WindowActivate);
+            excelApp.WindowDeactivate += new AppEvents_WindowDeactivateEventHandler(WindowDeactivate);
+            excelApp.SheetSelectionChange += new AppEvents_SheetSelectionChangeEventHandler(SelectionChange);
+        }
+
+        /// <summary>
+        /// Runs in the finalizer too, so it never throws.
+        /// </summary>
+        public void ReleaseExcelComObject()
+        {
+            try
+            {
+                if (excelApp != null)
+                {
+                    excelApp.WindowActivate -= new AppEvents_WindowActivateEventHandler(WindowActivate);
+                    excelApp.WindowDeactivate -= new AppEvents_WindowDeactivateEventHandler(WindowDeactivate);
+                    excelApp.SheetSelectionChange -= new AppEvents_SheetSelectionChangeEventHandler(SelectionChange);
+                    Marshal.ReleaseComObject(excelApp);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            excelApp = null;
+            isConnect = false;
+        }
+
         public void KillExcelProcess()
         {
             // Every process whose name contains "excel", in any letter case, is killed. This

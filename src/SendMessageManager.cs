@@ -98,7 +98,7 @@ namespace ScreenPad_Office
         /// Fire-and-forget, since async void gives callers nothing to await and no way to catch a
         /// failure. The window is looked up by title, and nothing is sent if no such window exists.
         /// </summary>
-        public static async void SendMessageTimeoutEx(string windowName, int functionId, String data, int id = 0)
+        public static async void SendMessageTimeoutEx(string windowName, uint functionId, String data, int id = 0)
         {
             await Task.Run(() =>
             {
@@ -123,7 +123,7 @@ namespace ScreenPad_Office
                     SetLastError(0);
                     // With flags 0 and a 1000 ms timeout, a hung receiver blocks this worker
                     // thread for at most one second.
-                    SendMessageTimeout(lTargetHWnd, WM_COPYDATA, functionId, ref cds, 0, 1000, out result);
+                    SendMessageTimeout(lTargetHWnd, WM_COPYDATA, (int)functionId, ref cds, 0, 1000, out result);
                     int error = Marshal.GetLastWin32Error();
                     if (error != 0)
                     {

@@ -111,6 +111,33 @@ namespace ScreenPad_Office
             return this.isConnect;
         }
 
+        private void SetWordEvent()
+        {
+            wordApp.WindowActivate += new ApplicationEvents4_WindowActivateEventHandler(WindowActivate);
+            wordApp.WindowDeactivate += new ApplicationEvents4_WindowDeactivateEventHandler(WindowDeactivate);
+            wordApp.WindowSelectionChange += new ApplicationEvents4_WindowSelectionChangeEventHandler(WindowSelectionChange);
+        }
+
+        /// <summary>
+        /// Runs in the finalizer too, so it never throws.
+        /// </summary>
+        public void ReleaseWordComObject()
+        {
+            try
+            {
+                if (wordApp != null)
+                {
+                    wordApp.WindowActivate -= new ApplicationEvents4_WindowActivateEventHandler(WindowActivate);
+                    wordApp.WindowDeactivate -= new ApplicationEvents4_WindowDeactivateEventHandler(WindowDeactivate);
+                    wordApp.WindowSelectionChange -= new ApplicationEvents4_WindowSelectionChangeEventHandler(WindowSelectionChange);
+                    Marshal.ReleaseComObject(wordApp);
+                }
+            }
+            catch (Exception) { }
+            wordApp = null;
+            isConnect = false;
+        }
+
         #endregion
 
         private void WindowActivate(Document Doc, Microsoft.Office.Interop.Word.Window Wn)
