@@ -545,6 +545,45 @@ namespace ScreenPad_Office
             }
         }
 
+        /// <summary>
+        /// 自動加總、平均值、計數、AND
+        /// </summary>
+        public void Excel_Formulas(ExcelFormulas formula)
+        {
+            try
+            {
+                string[] functions = { "SUM", "AVERAGE", "COUNT", "AND" };
+                Range activeCell = excelApp.ActiveCell;
+
+                // As Excel's own AutoSum: the run of filled cells right above the active cell,
+                // else the run right to its left. R1C1 references need no address of their own.
+                int count = 0;
+                while (count < activeCell.Row - 1 && activeCell.get_Offset(-(count + 1), 0).Value2 != null)
+                {
+                    count++;
+                }
+                string area = "R[-" + count + "]C:R[-1]C";
+                if (count == 0)
+                {
+                    while (count < activeCell.Column - 1 && activeCell.get_Offset(0, -(count + 1)).Value2 != null)
+                    {
+                        count++;
+                    }
+                    area = "RC[-" + count + "]:RC[-1]";
+                }
+
+                if (count > 0)
+                {
+                    activeCell.FormulaR1C1 = "=" + functions[(int)formula] + "(" + area + ")";
+                }
+            }
+
+            catch (Exception)
+            {
+
+            }
+        }
+
         #region 儲存格框線設定
 
         ///儲存格框線_下

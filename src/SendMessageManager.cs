@@ -9,6 +9,17 @@ namespace ScreenPad_Office
     /// Wraps the WM_COPYDATA messages this tool sends to the helper service and to the host panel
     /// window.
     /// </summary>
+    /// <summary>
+    /// The notices the panels send to the helper service, and the message it sends back.
+    /// </summary>
+    enum MsgCenter
+    {
+        OFFICE_CONTROL = SendMessageManager.WM_COPYDATA,
+        WM_OFFICE_OPEN = 102,
+        WM_OFFICE_CLOSE = 107,
+        UPDATE_OFFICE_SELDELORSETTING = 108
+    }
+
     class SendMessageManager
     {
         /// <summary>
@@ -87,6 +98,16 @@ namespace ScreenPad_Office
         public enum ControlCenterFunctionId
         {
             FunctionIdTheme = 300
+        }
+
+        /// <summary>
+        /// The id sent with WM_OFFICE_OPEN and WM_OFFICE_CLOSE: whether the panel was started to
+        /// control the Office program.
+        /// </summary>
+        public enum MsgMode
+        {
+            NoControlBySeldeLor = 0,
+            ControlBySeldeLor = 1
         }
 
         private static IntPtr GetWindow(string className, string windowName)

@@ -41,6 +41,9 @@ namespace Microsoft.Office.Interop.Excel
         Borders Borders { get; }
         int Row { get; }
         int Column { get; }
+        dynamic Value2 { get; set; }
+        dynamic FormulaR1C1 { get; set; }
+        Range get_Offset([Optional] object RowOffset, [Optional] object ColumnOffset);
         dynamic Insert([Optional] object Shift, [Optional] object CopyOrigin);
         dynamic BorderAround2([Optional] object LineStyle, [Optional, DefaultParameterValue(XlBorderWeight.xlThin)] XlBorderWeight Weight, [Optional, DefaultParameterValue(XlColorIndex.xlColorIndexAutomatic)] XlColorIndex ColorIndex, [Optional] object Color, [Optional] object ThemeColor);
     }

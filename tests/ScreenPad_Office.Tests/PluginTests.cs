@@ -22,5 +22,14 @@ namespace ScreenPad_Office.Tests
             Assert.False(excelPlugins.InitialExcelComObject());
             Assert.False(excelPlugins.isConnect);
         }
+
+        [Fact]
+        public void InitialPPTComObject_WithoutPowerPoint_ReportsNotConnected()
+        {
+            PowerPointPlugins pptPlugins = new PowerPointPlugins();
+
+            Assert.False(pptPlugins.InitialPPTComObject(5));
+            Assert.False(pptPlugins.isConnect);
+        }
     }
 }
