@@ -1,5 +1,4 @@
 using BusinessIntelligenceCollection;
-using Valmebex.OfficeScreenPad;
 using System;
 using System.Collections.ObjectModel;
 using System.Windows;
@@ -16,7 +15,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Interop;
 using Application = System.Windows.Application;
 using ContextMenu = System.Windows.Controls.ContextMenu;
-using static BusinessIntelligenceCollection.Collection;
+using BusinessIntelligenceCollection.Collection;
 
 
 namespace ScreenPad_Office

@@ -1,16 +1,14 @@
 using BusinessIntelligenceCollection.Collection;
 using Microsoft.Office.Interop.Word;
-using ScreenPad;
 using System.Windows;
 using System.Windows.Controls;
-using static ScreenPad.REMCore;
 
 namespace ScreenPad_Office
 {
     /// <summary>
     /// ScreenPad_Word.xaml 的互動邏輯
     /// </summary>
-    public partial class ScreenPad_Word : Window
+    public partial class ScreenPad_Word : System.Windows.Window
     {
         #region Row2
         #region Home

@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using NoCap.Core;
 using System.Diagnostics.Eventing.Reader;
 using System.IO.Packaging;
 using System.Management;

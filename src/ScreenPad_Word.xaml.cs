@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Windows.Interop;
 using System.Windows.Media;
 using BusinessIntelligenceCollection.Collection;
-using ScreenPad_Office.Resource.Language;
 using System.Resources;
 
 namespace ScreenPad_Office
@@ -87,11 +86,6 @@ namespace ScreenPad_Office
         /// read from the INI file.
         /// </summary>
         private const int MAX_PATH = 260;
-        /// <summary>
-        /// This static field holds the config file path shared by the Word, Excel and PowerPoint
-        /// flag sections.
-        /// </summary>
-        private static string state;
 
         /// <summary>
         /// These pack URIs point to light-theme images. The dark theme keeps the same paths and
@@ -222,11 +216,11 @@ namespace ScreenPad_Office
             // constructor; the count sent is 1 in both cases.
             if (Launch_by_ControlCenter == true)
             {
-                this.BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "LAUNCH_MANUAL", BI_BEHAVIOR.Launch, BI_PAGES.WORD, 1);
+                BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "LAUNCH_MANUAL", BI_BEHAVIOR.Launch, BI_PAGES.WORD, 1);
             }
             else
             {
-                this.BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "LAUNCH_AUTO", BI_BEHAVIOR.Launch, BI_PAGES.WORD, 1);
+                BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "LAUNCH_AUTO", BI_BEHAVIOR.Launch, BI_PAGES.WORD, 1);
             }
 
 
@@ -357,7 +351,7 @@ namespace ScreenPad_Office
 
             // The event is sent without waiting, and Environment.Exit follows right after, so it
             // is not certain the event is delivered before the process ends.
-            this.BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "Unhandled_Exception", BI_BEHAVIOR.ErrorLog, BI_PAGES.ERROR_LOG, 1);
+            BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "Unhandled_Exception", BI_BEHAVIOR.ErrorLog, BI_PAGES.ERROR_LOG, 1);
 
             SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
             SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
@@ -373,7 +367,7 @@ namespace ScreenPad_Office
             // must report its own exit event.
             if (Close_by_Auto == true)
             {
-                this.BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "EXIT_AUTO", BI_BEHAVIOR.Exit, BI_PAGES.WORD, 1);
+                BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "EXIT_AUTO", BI_BEHAVIOR.Exit, BI_PAGES.WORD, 1);
             }
             // Closing this window shuts down the whole application, so this panel's lifetime is
             // the process lifetime.

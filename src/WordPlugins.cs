@@ -399,5 +399,64 @@ namespace ScreenPad_Office
             }
             catch (Exception) { }
         }
+
+        public void Word_BulletAndNumberList(string kind, int index)
+        {
+            try
+            {
+                if (selectText != null)
+                {
+                    if (index == 0)
+                    {
+                        // Index 0 removes the numbers or bullets of either kind.
+                        object numberType = WdNumberType.wdNumberParagraph;
+                        selectText.ListFormat.RemoveNumbers(ref numberType);
+                        return;
+                    }
+
+                    ListTemplate template = null;
+                    if (kind == "Numbering")
+                    {
+                        // Indexes 1 to 7: 123, ABC, 1 11 111, Chinese 123, Chinese big 123, heavenly
+                        // stems, i ii iii. 1 11 111 is outline numbering, so every level n reads
+                        // 1.1...n.
+                        WdListNumberStyle[] numberStyles = { WdListNumberStyle.wdListNumberStyleArabic, WdListNumberStyle.wdListNumberStyleUppercaseLetter, WdListNumberStyle.wdListNumberStyleArabic, WdListNumberStyle.wdListNumberStyleTradChinNum1, WdListNumberStyle.wdListNumberStyleTradChinNum2, WdListNumberStyle.wdListNumberStyleZodiac1, WdListNumberStyle.wdListNumberStyleLowercaseRoman };
+                        string separator = index >= 4 && index <= 6 ? "\u3001" : ".";
+                        int levels = index == 3 ? 9 : 1;
+
+                        template = wordApp.ListGalleries[index == 3 ? WdListGalleryType.wdOutlineNumberGallery : WdListGalleryType.wdNumberGallery].ListTemplates[1];
+                        string numberFormat = "";
+                        for (int level = 1; level <= levels; level++)
+                        {
+                            numberFormat += "%" + level + separator;
+                            template.ListLevels[level].NumberStyle = numberStyles[index - 1];
+                            template.ListLevels[level].NumberFormat = numberFormat;
+                        }
+                    }
+                    else if (kind == "Bullets")
+                    {
+                        // Indexes 1 to 7: dot, square, diamond, colour marks, check, two-colour arrow,
+                        // star. Word keeps a symbol font's character codes at 0xF000 and up.
+                        string[] bulletFonts = { "Symbol", "Wingdings", "Wingdings", "Wingdings", "Wingdings", "Wingdings", "Wingdings" };
+                        int[] bulletCharacters = { 0xF0B7, 0xF0A7, 0xF075, 0xF076, 0xF0FC, 0xF0D8, 0xF0AB };
+
+                        template = wordApp.ListGalleries[WdListGalleryType.wdBulletGallery].ListTemplates[1];
+                        template.ListLevels[1].NumberStyle = WdListNumberStyle.wdListNumberStyleBullet;
+                        template.ListLevels[1].NumberFormat = ((char)bulletCharacters[index - 1]).ToString();
+                        template.ListLevels[1].Font.Name = bulletFonts[index - 1];
+                    }
+
+                    if (template != null)
+                    {
+                        object continuePrevious = false;
+                        object applyTo = WdListApplyTo.wdListApplyToSelection;
+                        object defaultBehavior = WdDefaultListBehavior.wdWord10ListBehavior;
+
+                        selectText.ListFormat.ApplyListTemplate(template, ref continuePrevious, ref applyTo, ref defaultBehavior);
+                    }
+                }
+            }
+            catch (Exception) { }
+        }
     }
 }

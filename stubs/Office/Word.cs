@@ -13,6 +13,7 @@ namespace Microsoft.Office.Interop.Word
     {
         Window ActiveWindow { get; }
         Selection Selection { get; }
+        ListGalleries ListGalleries { get; }
         event ApplicationEvents4_WindowActivateEventHandler WindowActivate;
         event ApplicationEvents4_WindowDeactivateEventHandler WindowDeactivate;
         event ApplicationEvents4_WindowSelectionChangeEventHandler WindowSelectionChange;
@@ -76,6 +77,7 @@ namespace Microsoft.Office.Interop.Word
     {
         Font Font { get; set; }
         WdColorIndex HighlightColorIndex { get; set; }
+        ListFormat ListFormat { get; }
         void InsertSymbol(int CharacterNumber, [Optional] ref object Font, [Optional] ref object Unicode, [Optional] ref object Bias);
         void InsertBreak([Optional] ref object Type);
     }
@@ -88,6 +90,46 @@ namespace Microsoft.Office.Interop.Word
         WdUnderline Underline { get; set; }
         float Size { get; set; }
         WdColor Color { get; set; }
+        string Name { get; set; }
+    }
+
+    public interface ListFormat
+    {
+        void ApplyListTemplate(ListTemplate ListTemplate, [Optional] ref object ContinuePreviousList, [Optional] ref object ApplyTo, [Optional] ref object DefaultListBehavior);
+        void RemoveNumbers([Optional] ref object NumberType);
+    }
+
+    public interface ListGalleries
+    {
+        ListGallery this[WdListGalleryType Index] { get; }
+    }
+
+    public interface ListGallery
+    {
+        ListTemplates ListTemplates { get; }
+    }
+
+    public interface ListTemplates
+    {
+        // Word's Item takes ref object Index, which a C# indexer cannot declare; callers omit ref.
+        ListTemplate this[object Index] { get; }
+    }
+
+    public interface ListTemplate
+    {
+        ListLevels ListLevels { get; }
+    }
+
+    public interface ListLevels
+    {
+        ListLevel this[int Index] { get; }
+    }
+
+    public interface ListLevel
+    {
+        string NumberFormat { get; set; }
+        WdListNumberStyle NumberStyle { get; set; }
+        Font Font { get; set; }
     }
 
     public interface ShapeRange
@@ -121,6 +163,16 @@ namespace Microsoft.Office.Interop.Word
     public enum WdBreakType { wdSectionBreakNextPage = 2, wdSectionBreakContinuous = 3, wdPageBreak = 7 }
 
     public enum WdPageNumberAlignment { wdAlignPageNumberLeft = 0, wdAlignPageNumberCenter = 1, wdAlignPageNumberRight = 2 }
+
+    public enum WdListGalleryType { wdBulletGallery = 1, wdNumberGallery = 2, wdOutlineNumberGallery = 3 }
+
+    public enum WdListNumberStyle { wdListNumberStyleArabic = 0, wdListNumberStyleLowercaseRoman = 2, wdListNumberStyleUppercaseLetter = 3, wdListNumberStyleBullet = 23, wdListNumberStyleZodiac1 = 30, wdListNumberStyleTradChinNum1 = 33, wdListNumberStyleTradChinNum2 = 34 }
+
+    public enum WdListApplyTo { wdListApplyToWholeList = 0, wdListApplyToThisPointForward = 1, wdListApplyToSelection = 2 }
+
+    public enum WdDefaultListBehavior { wdWord8ListBehavior = 0, wdWord9ListBehavior = 1, wdWord10ListBehavior = 2 }
+
+    public enum WdNumberType { wdNumberParagraph = 1, wdNumberListNum = 2, wdNumberAllNumbers = 3 }
 
     public enum WdHeaderFooterIndex { wdHeaderFooterPrimary = 1, wdHeaderFooterFirstPage = 2, wdHeaderFooterEvenPages = 3 }
 }
