@@ -114,10 +114,10 @@ namespace ScreenPad_Office
                 }
             }
 
-            // The pixels are written into a copy of the button's current content. That content
-            // must be a BitmapSource at least as large as the resource image, or WritePixels
-            // fails.
-            WriteableBitmap m_writebarimg = new WriteableBitmap(Name.Content as BitmapSource);         
+            // The pixels are written into a copy of the button's current content, or of the
+            // resource image itself when the content is no BitmapSource. A bitmap content must be
+            // at least as large as the resource image, or WritePixels fails.
+            WriteableBitmap m_writebarimg = new WriteableBitmap(Name.Content as BitmapSource ?? frame);         
             m_writebarimg.WritePixels(new Int32Rect(0, 0, frame.PixelWidth, frame.PixelHeight), argb, frame.PixelWidth * 4, 0);
             Name.Content = m_writebarimg;
         }
@@ -168,7 +168,7 @@ namespace ScreenPad_Office
                 }
             }
 
-            WriteableBitmap m_writebarimg = new WriteableBitmap(Name.Content as BitmapSource);
+            WriteableBitmap m_writebarimg = new WriteableBitmap(Name.Content as BitmapSource ?? frame);
             m_writebarimg.WritePixels(new Int32Rect(0, 0, frame.PixelWidth, frame.PixelHeight), argb, frame.PixelWidth * 4, 0);
             Name.Content = m_writebarimg;
         }
@@ -218,7 +218,7 @@ namespace ScreenPad_Office
                 }
             }
 
-            WriteableBitmap m_writebarimg = new WriteableBitmap(Name.Content as BitmapSource);
+            WriteableBitmap m_writebarimg = new WriteableBitmap(Name.Content as BitmapSource ?? frame);
             m_writebarimg.WritePixels(new Int32Rect(0, 0, frame.PixelWidth, frame.PixelHeight), argb, frame.PixelWidth * 4, 0);
             Name.Content = m_writebarimg;
         }
