@@ -246,7 +246,7 @@ namespace ScreenPad_Office
         private void Window_GotFocus(object sender, RoutedEventArgs e)
         {
 
-            if (Mask_Excel.Visibility == Visibility.Collapsed && excelPlugins.isConnect == false)
+            if (Mask_Excel.Visibility != Visibility.Visible && excelPlugins.isConnect == false)
             {
                 // If the COM object cannot be created, the panel tells the service it is no longer
                 // controlling and shuts down.
@@ -385,7 +385,7 @@ namespace ScreenPad_Office
                     {
                         // The "other application" mask is not laid over the link dialog or the
                         // keypad while either is open.
-                        if ((Excel_LinkBG.Visibility == Visibility.Collapsed) && (NumKey.Visibility == Visibility.Collapsed))
+                        if ((Excel_LinkBG.Visibility != Visibility.Visible) && (NumKey.Visibility != Visibility.Visible))
                         {
                             ForgroundNotTargetMask.Visibility = Visibility.Visible;
                         }
@@ -1527,10 +1527,11 @@ namespace ScreenPad_Office
         }
 
         /// <summary>
-        /// Sends no key; only the log entry and the first-click report happen.
+        /// Sends NumLock through the helper service, then logs and reports the first click.
         /// </summary>
         private void Btn_Numkey_NumLK_Click(object sender, RoutedEventArgs e)
         {
+            numKey.Send_Numkey_Numlk();
             ETWLog.Log.Message("NUMBER_KEY");
             BI_Numkey_First_Click();
         }

@@ -313,10 +313,11 @@ namespace ScreenPad_Office
         }
 
         /// <summary>
-        /// Sends no key. It only logs the event and counts toward the first-click event.
+        /// Sends NumLock through the helper service, like the other number keys.
         /// </summary>
         private void Btn_Numkey_NumLK_Click(object sender, RoutedEventArgs e)
         {
+            numKey.Send_Numkey_Numlk();
             ETWLog.Log.Message("NUMBER_KEY");
             BI_Numkey_First_Click();
         }

@@ -1328,6 +1328,8 @@ namespace ScreenPad_Office
 
 		private void Btn_Numkey_NumLK_Click(object sender, RoutedEventArgs e)
 		{
+			numKey.Send_Numkey_Numlk();
+
 			ETWLog.Log.Message("NUMBER_KEY");
 
 			BI_Numkey_First_Click();
