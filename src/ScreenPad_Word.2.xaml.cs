@@ -24,6 +24,12 @@ namespace ScreenPad_Office
 	{
 		void WordEvent(object sender, EventArgs e)
 		{
+			// The visibility checks read the panel, which only its own thread may do.
+			if (!Dispatcher.CheckAccess())
+			{
+				Dispatcher.BeginInvoke(DispatcherPriority.Send, (Action)(() => WordEvent(sender, e)));
+				return;
+			}
 			// The cast assumes e is always a WordEventArgs; any other EventArgs type throws here.
 			switch ((e as WordEventArgs).wordStatus)
 			{

@@ -330,6 +330,12 @@ namespace ScreenPad_Office
 			// raised off the UI thread. Send priority runs the change ahead of other queued work.
 			// Each visibility check happens before the post, so two close events can both post the
 			// same switch. The switch itself can safely run twice.
+			// The visibility checks read the panel, which only its own thread may do.
+			if (!Dispatcher.CheckAccess())
+			{
+				Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Send, new System.Action(() => PPTEvent(sender, e)));
+				return;
+			}
 			PPTEventArgs status = e as PPTEventArgs;
 			switch (status.pptStatus)
 			{
