@@ -60,8 +60,8 @@ namespace ScreenPad_Office
             
             // The expected arguments are "0", an application name (WORD, EXCEL or PPT), and
             // optionally left, top, width and height. Exactly two or six arguments are valid, and
-            // a lone "0" throws on Args[1].
-            if (e.Args.Length >= 1)
+            // fewer than two shut the program down.
+            if (e.Args.Length >= 2)
             {
                 if (e.Args[0] == "0")
                 {

@@ -80,6 +80,7 @@ namespace ScreenPad_Office
             Panel topBar = NewRow(root, 0, new StackPanel { Orientation = Orientation.Horizontal });
             Word_Btn_Link = NewButton(topBar, "Word_Btn_Link", Word_Btn_Link_Click);
             Word_Btn_UnLink = NewButton(topBar, "Word_Btn_UnLink", Word_Btn_Unlink_Click);
+            Word_Btn_UnLink.Visibility = Visibility.Hidden;
             Btn_Close = NewButton(topBar, "Btn_Close", Btn_Close_Click);
             Panel tabRow = NewRow(root, 1, new StackPanel { Orientation = Orientation.Horizontal });
             Btn_Save = NewButton(tabRow, "Btn_Save", Btn_Save_Click);
@@ -90,7 +91,7 @@ namespace ScreenPad_Office
             Btn_Numkey = NewButton(tabRow, "Btn_Numkey", Btn_Numkey_Click);
 
             Panel tabContents = NewRow(root, 2, new Grid());
-            Grid_Home_Text = NewGrid(tabContents, "Grid_Home_Text", Visibility.Collapsed);
+            Grid_Home_Text = NewGrid(tabContents, "Grid_Home_Text", Visibility.Visible);
             Btn_Home_FontEditor = NewButton(Grid_Home_Text, "Btn_Home_FontEditor", Btn_Home_FontEditor_Click);
             Btn_Home_FontSize = NewButton(Grid_Home_Text, "Btn_Home_FontSize", Btn_Home_FontSize_Click);
             Btn_Home_FontColor = NewButton(Grid_Home_Text, "Btn_Home_FontColor", Btn_Home_FontColor_Click);
@@ -116,7 +117,7 @@ namespace ScreenPad_Office
             Btn_Row2BG = NewButton(popOuts, "Btn_Row2BG", Btn_Row2BG_Click);
             Btn_Row2BG.Opacity = 0;
 
-            Grid_FontEditor = NewGrid(popOuts, "Grid_FontEditor", Visibility.Collapsed);
+            Grid_FontEditor = NewGrid(popOuts, "Grid_FontEditor", Visibility.Visible);
             Btn_FontEditor_Bold = NewButton(Grid_FontEditor, "Btn_FontEditor_Bold", Btn_FontEditor_Bold_Click);
             Btn_FontEditor_Italic = NewButton(Grid_FontEditor, "Btn_FontEditor_Italic", Btn_FontEditor_Italic_Click);
             Btn_FontEditor_Underline = NewButton(Grid_FontEditor, "Btn_FontEditor_Underline", Btn_FontEditor_Underline_Click);
@@ -317,8 +318,8 @@ namespace ScreenPad_Office
         {
             Grid grid = new Grid();
             grid.Name = name;
-            // The caller sets the starting state. All but APP_Key start Collapsed, as the Word
-            // pieces close them with Collapsed and test for it.
+            // The caller sets the starting state. All but APP_Key and the open Home tab with its font
+            // editor start Collapsed, as the Word pieces close them with Collapsed and test for it.
             grid.Visibility = visibility;
             Grid root = parent as Grid;
             if (root != null && root.RowDefinitions.Count > 0)

@@ -6,10 +6,6 @@ using System.Runtime.InteropServices;
 namespace ScreenPad_Office
 {
     /// <summary>
-    /// Wraps the WM_COPYDATA messages this tool sends to the helper service and to the host panel
-    /// window.
-    /// </summary>
-    /// <summary>
     /// The notices the panels send to the helper service, and the message it sends back.
     /// </summary>
     enum MsgCenter
@@ -20,6 +16,10 @@ namespace ScreenPad_Office
         UPDATE_OFFICE_SELDELORSETTING = 108
     }
 
+    /// <summary>
+    /// Wraps the WM_COPYDATA messages this tool sends to the helper service and to the host panel
+    /// window.
+    /// </summary>
     class SendMessageManager
     {
         /// <summary>

@@ -353,9 +353,7 @@ namespace ScreenPad_Office
         {
             try
             {
-                object breakType = Microsoft.Office.Interop.Word.WdBreakType.wdSectionBreakNextPage;
-                // This inserts a next-page section break, not a plain page break, so each press
-                // starts a new section.
+                object breakType = Microsoft.Office.Interop.Word.WdBreakType.wdPageBreak;
                 selectText.InsertBreak(ref breakType);
             }
             catch (Exception) { }

@@ -326,11 +326,10 @@ namespace ScreenPad_Office
 
 		private void PPTEvent(object sender, EventArgs e)
 		{
-			// Every branch that changes the UI posts to the dispatcher, because the event can be
-			// raised off the UI thread. Send priority runs the change ahead of other queued work.
-			// Each visibility check happens before the post, so two close events can both post the
-			// same switch. The switch itself can safely run twice.
-			// The visibility checks read the panel, which only its own thread may do.
+			// The event can be raised off the UI thread, and the visibility checks read the panel,
+			// which only its own thread may do, so the handler first moves to the panel's thread.
+			// Every branch that changes the UI then posts the change at Send priority, ahead of
+			// other queued work. The switch itself can safely run twice.
 			if (!Dispatcher.CheckAccess())
 			{
 				Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Send, new System.Action(() => PPTEvent(sender, e)));
