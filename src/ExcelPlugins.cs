@@ -59,6 +59,8 @@ namespace ScreenPad_Office
             // makes up to 20 tries about 20 ms apart, which is roughly 400 ms in all, before it
             // gives up.
             int i = 0;
+            // An earlier connection counts for nothing until Excel answers again.
+            isConnect = false;
             //嘗試20次
             while (i++ < 20)
             {
@@ -83,8 +85,7 @@ namespace ScreenPad_Office
                     continue;
                 }
 
-                // Leave the loop on the first success. isConnect is never set back to false, so a
-                // failure after an earlier success still reports as connected.
+                // Leave the loop on the first success.
                 break;
                 
             }
@@ -159,9 +160,15 @@ namespace ScreenPad_Office
 
                 if(processes[i].ProcessName.ToLower().Contains("excel")){
 
-                    // Kill throws if the process has already exited or access is denied. Nothing
-                    // catches that here, so the remaining processes are skipped.
-                    processes[i].Kill();
+                    // Kill throws if the process has already exited or access is denied. That
+                    // process is skipped and the rest are still killed.
+                    try
+                    {
+                        processes[i].Kill();
+                    }
+                    catch (Exception)
+                    {
+                    }
                     
                 }
     
@@ -403,9 +410,9 @@ namespace ScreenPad_Office
                             excelApp.Selection.Font.Italic = (activeCell.Font.Italic == true) ? Microsoft.Office.Core.MsoTriState.msoFalse : Microsoft.Office.Core.MsoTriState.msoTrue;
                             break;
                         case FontControl.Underline:
-                            // Any underline style above none counts as underlined and is cleared.
-                            // Otherwise a single underline is applied.
-                            excelApp.Selection.Font.Underline = (activeCell.Font.Underline > 0) ? (int)XlUnderlineStyle.xlUnderlineStyleNone : (int)XlUnderlineStyle.xlUnderlineStyleSingle;
+                            // Any underline style but none, double included, counts as underlined
+                            // and is cleared. Otherwise a single underline is applied.
+                            excelApp.Selection.Font.Underline = (activeCell.Font.Underline != (int)XlUnderlineStyle.xlUnderlineStyleNone) ? (int)XlUnderlineStyle.xlUnderlineStyleNone : (int)XlUnderlineStyle.xlUnderlineStyleSingle;
                             break;
                         case FontControl.Strikethrough:
                             excelApp.Selection.Font.Strikethrough = (activeCell.Font.Strikethrough == true) ? Microsoft.Office.Core.MsoTriState.msoFalse : Microsoft.Office.Core.MsoTriState.msoTrue;
@@ -464,11 +471,11 @@ namespace ScreenPad_Office
                         // Freezing splits above and left of the anchor cell, so the split counts
                         // are one less than its row and column: an anchor at C5 freezes 4 rows and
                         // 2 columns. An anchor at A1 gives 0 and 0, which freezes nothing.
+                        // An earlier split is cleared first, so only the split position chosen
+                        // below is left for the freeze to use.
+                        excelApp.ActiveWindow.Split = false;
                         excelApp.ActiveWindow.SplitRow = LastRange.Row - 1;    //ActiveCell.Row - 1
                         excelApp.ActiveWindow.SplitColumn = LastRange.Column - 1; //ActiveCell.Column - 1
-                        // Split is cleared before FreezePanes is set, so only the split position
-                        // chosen above is left for the freeze to use.
-                        excelApp.ActiveWindow.Split = false;
                         excelApp.ActiveWindow.FreezePanes = true;
 
                     }

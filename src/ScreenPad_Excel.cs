@@ -331,14 +331,15 @@ namespace ScreenPad_Office
 
         /// <summary>
         /// Last-resort handler: logs, reports, releases the service's control of the panel, then
-        /// ends the process at once with exit code 1.
+        /// ends the process at once with exit code 1. The title is read on the window's thread,
+        /// since the exception may come from another thread.
         /// </summary>
         private void Unhandled_Exception(object sender, UnhandledExceptionEventArgs e)
         {
             ETWLog.Log.Unhandled_Exception();
             BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_EXCEL, "Unhandled_Exception", BI_BEHAVIOR.ErrorLog, BI_PAGES.UNHANDLED_PAGE, 1);
-            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
-            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, Dispatcher.Invoke(() => Title), (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, Dispatcher.Invoke(() => Title), (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
             Environment.Exit(1);
         }
 
@@ -414,7 +415,7 @@ namespace ScreenPad_Office
                         // the plugin, then quit.
                         SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
                         SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
-                        excelPlugins.KillExcelProcess();
+                        excelPlugins?.KillExcelProcess();
                         System.Windows.Application.Current.Shutdown();
                     }
                 }
@@ -774,6 +775,8 @@ namespace ScreenPad_Office
         {
             Close_by_Auto = false;
             BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_EXCEL, "EXIT_MANUAL", BI_BEHAVIOR.Exit, BI_PAGES.SELDELOR_EXCEL_CONTROLLER_PAGE, 1);
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
             System.Windows.Application.Current.Shutdown();
 
         }
@@ -1663,7 +1666,7 @@ namespace ScreenPad_Office
         /// <param name="Key">鍵</param>
         public string IniReadValue(string Section, string Key)
         {
-            StringBuilder temp = new StringBuilder(255);
+            StringBuilder temp = new StringBuilder(MAX_PATH);
             GetPrivateProfileString(Section, Key, "", temp, MAX_PATH, state);
             return temp.ToString();
         }
@@ -1757,7 +1760,7 @@ namespace ScreenPad_Office
 
             SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
             SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
-            excelPlugins.KillExcelProcess();
+            excelPlugins?.KillExcelProcess();
             System.Windows.Application.Current.Shutdown();
         }
 
@@ -1781,6 +1784,7 @@ namespace ScreenPad_Office
                 StartInfo.FileName = StartInfo.FileName = @"shell:appsFolder\Microsoft.Office.Desktop_8wekyb3d8bbwe!Excel";
                 Launch.StartInfo = StartInfo;
                 Launch.Start();
+                Launch.Dispose();
                 Office_INFO = "EXCEL_365_version";
             }
             catch (Exception)
@@ -1793,6 +1797,7 @@ namespace ScreenPad_Office
                     StartInfo.FileName = StartInfo.FileName = @"shell:appsFolder\Microsoft.Office.EXCEL.EXE.15";
                     Launch.StartInfo = StartInfo;
                     Launch.Start();
+                    Launch.Dispose();
                     Office_INFO = "EXCEL_2016_version";
                 }
                 catch (Exception)
