@@ -47,8 +47,13 @@ namespace ScreenPad_Office
 						System.Windows.Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Send, (Action)(() =>
 						{
 							// Closing everything first resets the tab and sub-panel flags and
-							// icons, so exactly one row 1 panel is open after the switch.
+							// icons, so exactly one row 1 panel is open after the switch, and
+							// Home is then marked as the active tab.
 							CloseRow1AllWindow();
+							isHome = true;
+							Btn_Home.FontWeight = FontWeights.Bold;
+							Btn_Insert.FontWeight = FontWeights.Normal;
+							Btn_View.FontWeight = FontWeights.Normal;
 							SolidColorBrush brush = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 48, 116, 223));
 							Grid_Home_Shape.Visibility = Visibility.Collapsed;
 							Grid_Home_Text.Visibility = Visibility.Visible;
@@ -83,6 +88,10 @@ namespace ScreenPad_Office
 						System.Windows.Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Send, (Action)(() =>
 						{
 							CloseRow1AllWindow();
+							isHome = true;
+							Btn_Home.FontWeight = FontWeights.Bold;
+							Btn_Insert.FontWeight = FontWeights.Normal;
+							Btn_View.FontWeight = FontWeights.Normal;
 							SolidColorBrush brush = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 48, 116, 223));
 							Grid_Home_Text.Visibility = Visibility.Collapsed;
 							Grid_Home_Shape.Visibility = Visibility.Visible;
@@ -118,6 +127,10 @@ namespace ScreenPad_Office
 					System.Windows.Application.Current.Dispatcher.BeginInvoke(DispatcherPriority.Send, (Action)(() =>
 					{
 						CloseRow1AllWindow();
+						isHome = true;
+						Btn_Home.FontWeight = FontWeights.Bold;
+						Btn_Insert.FontWeight = FontWeights.Normal;
+						Btn_View.FontWeight = FontWeights.Normal;
 						SolidColorBrush brush = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 48, 116, 223));
 						Grid_Home_Shape.Visibility = Visibility.Collapsed;
 						Grid_Home_Text.Visibility = Visibility.Visible;
@@ -629,6 +642,8 @@ namespace ScreenPad_Office
 			Close_by_Auto = false;
 			// The event is sent without waiting so that exit is not delayed by telemetry.
 			BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "EXIT_MANUAL", BI_BEHAVIOR.Exit, BI_PAGES._3040_2_11207_SCREENXPERT_OFFICE_WORD_FIRST_SCREEN, 1);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
 			Application.Current.Shutdown();
 		}
 		private void Btn_Row2BG_Click(object sender, RoutedEventArgs e)

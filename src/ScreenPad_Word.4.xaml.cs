@@ -87,7 +87,7 @@ namespace ScreenPad_Office
             ETWLog.Log.Message("WRAP_TEXT");
 
             BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD,
-            "ROTATE",
+            "WRAP_TEXT",
             BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click,
             BusinessIntelligenceCollection.Collection.BI_PAGES.SCREENXPERT_WORD_ROOT);
         }
@@ -98,7 +98,7 @@ namespace ScreenPad_Office
             ETWLog.Log.Message("WRAP_TEXT");
 
             BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD,
-            "ROTATE",
+            "WRAP_TEXT",
             BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click,
             BusinessIntelligenceCollection.Collection.BI_PAGES.SCREENXPERT_WORD_ROOT);
         }
@@ -109,7 +109,7 @@ namespace ScreenPad_Office
             ETWLog.Log.Message("WRAP_TEXT");
 
             BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD,
-            "ROTATE",
+            "WRAP_TEXT",
             BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click,
             BusinessIntelligenceCollection.Collection.BI_PAGES.SCREENXPERT_WORD_ROOT);
         }
@@ -120,7 +120,7 @@ namespace ScreenPad_Office
             ETWLog.Log.Message("WRAP_TEXT");
 
             BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD,
-            "ROTATE",
+            "WRAP_TEXT",
             BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click,
             BusinessIntelligenceCollection.Collection.BI_PAGES.SCREENXPERT_WORD_ROOT);
         }
@@ -131,7 +131,7 @@ namespace ScreenPad_Office
             ETWLog.Log.Message("WRAP_TEXT");
 
             BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD,
-            "ROTATE",
+            "WRAP_TEXT",
             BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click,
             BusinessIntelligenceCollection.Collection.BI_PAGES.SCREENXPERT_WORD_ROOT);
         }
@@ -145,7 +145,7 @@ namespace ScreenPad_Office
             ETWLog.Log.Message("WRAP_TEXT");
 
             BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD,
-            "ROTATE",
+            "WRAP_TEXT",
             BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click,
             BusinessIntelligenceCollection.Collection.BI_PAGES.SCREENXPERT_WORD_ROOT);
         }
@@ -156,7 +156,7 @@ namespace ScreenPad_Office
             ETWLog.Log.Message("WRAP_TEXT");
 
             BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD,
-            "ROTATE",
+            "WRAP_TEXT",
             BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click,
             BusinessIntelligenceCollection.Collection.BI_PAGES.SCREENXPERT_WORD_ROOT);
         }
@@ -408,9 +408,8 @@ namespace ScreenPad_Office
         }
 
         /// <summary>
-        /// lastPoint_ScaleItem is set only on button-down and never updated here. While dragging,
-        /// every move event keeps scaling in the direction of the total offset from the press
-        /// point, not of the latest movement.
+        /// As on the touch path, the reference point is advanced after each move, so the
+        /// direction follows the latest movement, not the total offset from the press point.
         /// </summary>
         private void Grid_ScaleItem_PreviewMouseMove(object sender, MouseEventArgs e)
         {
@@ -428,6 +427,8 @@ namespace ScreenPad_Office
                 {
                     ScaleItem_Minus();
                 }
+
+                lastPoint_ScaleItem = currentPoint;
             }
         }
 
@@ -437,7 +438,7 @@ namespace ScreenPad_Office
         }
 
         /// <summary>
-        /// Unlike the mouse path, the reference point is advanced after each move. Each touch move
+        /// As on the mouse path, the reference point is advanced after each move. Each touch move
         /// therefore compares against the previous move, so the direction follows the finger.
         /// </summary>
         private void Grid_ScaleItem_PreviewTouchMove(object sender, TouchEventArgs e)
@@ -661,6 +662,7 @@ namespace ScreenPad_Office
                 myProcessStartInfo.FileName = myProcessStartInfo.FileName = @"shell:appsFolder\Microsoft.Office.Desktop_8wekyb3d8bbwe!Word";
                 myProcess.StartInfo = myProcessStartInfo;
                 myProcess.Start();
+                myProcess.Dispose();
                 Office_INFO = "WORD_365_version";
             }
             catch (Exception)
@@ -673,6 +675,7 @@ namespace ScreenPad_Office
                     myProcessStartInfo.FileName = myProcessStartInfo.FileName = @"shell:appsFolder\Microsoft.Office.WINWORD.EXE.15";
                     myProcess.StartInfo = myProcessStartInfo;
                     myProcess.Start();
+                    myProcess.Dispose();
                     Office_INFO = "WORD_2016_version";
                 }
                 catch (Exception)

@@ -251,9 +251,9 @@ namespace ScreenPad_Office
             source.AddHook(WndProc);
 
 
-            // These two messages pass the window title with a value of 1; Unhandled_Exception
-            // sends the same two ids with 0. Both paths must keep sending the same ids and title
-            // so that each 1 gets its matching 0.
+            // These two messages pass the window title with a value of 1; the close button,
+            // Unhandled_Exception and the other exit paths send the same two ids with 0. They must
+            // all keep sending the same ids and title so that each 1 gets its matching 0.
             SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 1);
             SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 1);
 
@@ -342,8 +342,9 @@ namespace ScreenPad_Office
 
         /// <summary>
         /// The process exits after logging, so this handler must finish its own cleanup. It sends
-        /// the two service messages again with 0 before Environment.Exit, because no Closed event
-        /// will run afterwards.
+        /// the two service messages with 0 before Environment.Exit, because no Closed event will
+        /// run afterwards. The title is read on the window's thread, since the exception may come
+        /// from another thread.
         /// </summary>
         private void Unhandled_Exception(object sender, UnhandledExceptionEventArgs e)
         {
@@ -353,8 +354,8 @@ namespace ScreenPad_Office
             // is not certain the event is delivered before the process ends.
             BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "Unhandled_Exception", BI_BEHAVIOR.ErrorLog, BI_PAGES.ERROR_LOG, 1);
 
-            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
-            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, Dispatcher.Invoke(() => this.Title), 0);
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, Dispatcher.Invoke(() => this.Title), 0);
 
             // Environment.Exit ends the process at once with code 1. Window_Closed and its exit
             // analytics are skipped on this path.

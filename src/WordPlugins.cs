@@ -90,6 +90,8 @@ namespace ScreenPad_Office
         public bool InitialWordComObject(int retryCount)
         {
             int i = 0;
+            // An earlier connection counts for nothing until Word answers again.
+            isConnect = false;
             while (i++ < retryCount)
             {
                 try

@@ -12,6 +12,10 @@ namespace ScreenPad_Office.Tests
 
             Assert.False(wordPlugins.InitialWordComObject(5));
             Assert.False(wordPlugins.isConnect);
+
+            // Word closed after an earlier connection.
+            wordPlugins.isConnect = true;
+            Assert.False(wordPlugins.InitialWordComObject(5));
         }
 
         [Fact]
@@ -21,6 +25,10 @@ namespace ScreenPad_Office.Tests
 
             Assert.False(excelPlugins.InitialExcelComObject());
             Assert.False(excelPlugins.isConnect);
+
+            // Excel closed after an earlier connection.
+            excelPlugins.isConnect = true;
+            Assert.False(excelPlugins.InitialExcelComObject());
         }
 
         [Fact]
