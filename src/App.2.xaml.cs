@@ -39,9 +39,9 @@ namespace ScreenPad_Office
 
             ResourceManager rm = new ResourceManager(GetType().Namespace + ".Properties.Resources", Assembly.GetExecutingAssembly());
 
-            // A name with no matching resource gives null here, and Assembly.Load then throws
-            // instead of reporting the assembly as not found.
-            return Assembly.Load((byte[])rm.GetObject(resourceName));
+            // A name with no matching resource gives null, which reports the assembly as not found.
+            byte[] assembly = (byte[])rm.GetObject(resourceName);
+            return assembly == null ? null : Assembly.Load(assembly);
         }
 
         private void App_Startup(object sender, StartupEventArgs e)
@@ -50,13 +50,25 @@ namespace ScreenPad_Office
             // The parent process is looked up through WMI so the panel can tell whether it was
             // started by BriveriaScreenPad, which chooses the bool passed to each window.
             string qeuryString = string.Format("SELECT ParentProcessId FROM Win32_Process WHERE ProcessId = {0}", currentPID); //My parent's process id.
-            ManagementObjectSearcher search = new ManagementObjectSearcher(@"root\CIMV2", qeuryString);
-            var result = search.Get().GetEnumerator();
-            result.MoveNext();
+            int iParentPID;
+            using (ManagementObjectSearcher search = new ManagementObjectSearcher(@"root\CIMV2", qeuryString))
+            using (ManagementObjectCollection results = search.Get())
+            {
+                var result = results.GetEnumerator();
+                result.MoveNext();
 
-            int iParentPID = Convert.ToInt32(result.Current["ParentProcessId"]);
+                iParentPID = Convert.ToInt32(result.Current["ParentProcessId"]);
+            }
 
-            var parentProcess = Process.GetProcessById(iParentPID);
+            // A parent that has already exited is not the host panel.
+            Process parentProcess = null;
+            try
+            {
+                parentProcess = Process.GetProcessById(iParentPID);
+            }
+            catch (ArgumentException)
+            {
+            }
             
             // The expected arguments are "0", an application name (WORD, EXCEL or PPT), and
             // optionally left, top, width and height. Exactly two or six arguments are valid, and
@@ -82,7 +94,7 @@ namespace ScreenPad_Office
 
                         ScreenPad_Word Word_window;
 
-                        if (parentProcess.ProcessName == "BriveriaScreenPad")
+                        if (parentProcess?.ProcessName == "BriveriaScreenPad")
                             Word_window = new ScreenPad_Word(true);
                         else
                             Word_window = new ScreenPad_Word(false);
@@ -110,7 +122,7 @@ namespace ScreenPad_Office
 
                         ScreenPad_Excel Word_window;
 
-                        if (parentProcess.ProcessName == "BriveriaScreenPad")
+                        if (parentProcess?.ProcessName == "BriveriaScreenPad")
                             Word_window = new ScreenPad_Excel(true);
                         else
                             Word_window = new ScreenPad_Excel(false);
@@ -136,7 +148,7 @@ namespace ScreenPad_Office
 
                         ScreenPad_PPT Word_window;
 
-                        if (parentProcess.ProcessName == "BriveriaScreenPad")
+                        if (parentProcess?.ProcessName == "BriveriaScreenPad")
                             Word_window = new ScreenPad_PPT(true);
                         else
                             Word_window = new ScreenPad_PPT(false);

@@ -116,21 +116,21 @@ namespace ScreenPad_Office
                 }
 
                 // This is Pre-MP device
-                Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\BRIVERIA\BIConfig\ScreenXpert");
-                string name = "BITest";
-                
-                if (null != subKey && null != subKey.GetValue(name))
+                using (Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\BRIVERIA\BIConfig\ScreenXpert"))
                 {
-                    string value = subKey.GetValue(name).ToString();
-                    LogManager.Log("value = " + value);
+                    string name = "BITest";
 
-                    if (value == "1")
+                    if (null != subKey && null != subKey.GetValue(name))
                     {
-                        LogManager.Log("[BICheck] BITest key is enable.");
-                        result = true;
-                    }
+                        string value = subKey.GetValue(name).ToString();
+                        LogManager.Log("value = " + value);
 
-                    subKey.Close();
+                        if (value == "1")
+                        {
+                            LogManager.Log("[BICheck] BITest key is enable.");
+                            result = true;
+                        }
+                    }
                 }
             }
             catch (Exception e)
@@ -147,10 +147,19 @@ namespace ScreenPad_Office
         *******************************************************************************/
         private static bool GetServiceStatus()
         {
-            ServiceController oSc = new ServiceController("RetailDemo");
-            if (oSc.Status == ServiceControllerStatus.Running)
+            // A machine without the service is not in retail demo mode.
+            try
             {
-                return true;
+                using (ServiceController oSc = new ServiceController("RetailDemo"))
+                {
+                    if (oSc.Status == ServiceControllerStatus.Running)
+                    {
+                        return true;
+                    }
+                }
+            }
+            catch (Exception)
+            {
             }
             return false;
         }

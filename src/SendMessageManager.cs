@@ -131,14 +131,13 @@ namespace ScreenPad_Office
 
                 if (lTargetHWnd != IntPtr.Zero)
                 {
-                    // The length is counted in Encoding.Default bytes but the buffer holds UTF-16.
-                    // For ASCII "5" that is 1 byte, so cbData = 2*1+1 = 3, and the receiver reads
-                    // the whole character plus one byte of the terminator.
-                    int _len = Encoding.Default.GetBytes(data).Length;
+                    // The buffer holds UTF-16, so cbData counts two bytes a character and two for
+                    // the terminator: for "5" that is 4.
+                    int _len = data.Length;
                     COPYDATASTRUCT cds;
                     cds.dwData = (IntPtr)id;
                     cds.lpData = Marshal.StringToCoTaskMemUni(data);
-                    cds.cbData = (2 * _len) + 1;
+                    cds.cbData = 2 * (_len + 1);
                     // Clears the last error first, so a nonzero value read afterwards can only
                     // come from this SendMessageTimeout call.
                     SetLastError(0);
@@ -146,6 +145,7 @@ namespace ScreenPad_Office
                     // thread for at most one second.
                     SendMessageTimeout(lTargetHWnd, WM_COPYDATA, (int)functionId, ref cds, 0, 1000, out result);
                     int error = Marshal.GetLastWin32Error();
+                    Marshal.FreeCoTaskMem(cds.lpData);
                     if (error != 0)
                     {
                         ETWLog.Log.Message("SendMessageTimeout Error : " + error);
@@ -173,14 +173,15 @@ namespace ScreenPad_Office
 
             if (lTargetHWnd != IntPtr.Zero)
             {
-                int _len = Encoding.Default.GetBytes(data).Length;
+                int _len = data.Length;
                 COPYDATASTRUCT cds;
                 cds.dwData = (IntPtr)id;
                 cds.lpData = Marshal.StringToCoTaskMemUni(data);
-                cds.cbData = (2 * _len) + 1;
+                cds.cbData = 2 * (_len + 1);
                 SetLastError(0);
                 SendMessageTimeout(lTargetHWnd, WM_COPYDATA, functionId, ref cds, 0, 1000, out result);
                 int error = Marshal.GetLastWin32Error();
+                Marshal.FreeCoTaskMem(cds.lpData);
                 if (error != 0)
                 {
                     ETWLog.Log.Message("SendMessageTimeout Error : " + error);

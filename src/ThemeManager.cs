@@ -70,6 +70,7 @@ namespace ScreenPad_Office
         public static void ChangePixelDoubleColor(Button Name, String ImagePath, byte AfterR, byte AfterG, byte AfterB)
         {
             // Throws if ImagePath names no resource, because GetResourceStream then returns null.
+            // The stream is closed once the pixels are copied into the new bitmap.
             Stream imageSource = Application.GetResourceStream(new Uri(ImagePath, UriKind.RelativeOrAbsolute)).Stream;
 
             var decoder = BitmapDecoder.Create(imageSource, BitmapCreateOptions.None, BitmapCacheOption.Default);
@@ -120,6 +121,7 @@ namespace ScreenPad_Office
             WriteableBitmap m_writebarimg = new WriteableBitmap(Name.Content as BitmapSource ?? frame);         
             m_writebarimg.WritePixels(new Int32Rect(0, 0, frame.PixelWidth, frame.PixelHeight), argb, frame.PixelWidth * 4, 0);
             Name.Content = m_writebarimg;
+            imageSource.Dispose();
         }
 
         /// <summary>
@@ -171,6 +173,7 @@ namespace ScreenPad_Office
             WriteableBitmap m_writebarimg = new WriteableBitmap(Name.Content as BitmapSource ?? frame);
             m_writebarimg.WritePixels(new Int32Rect(0, 0, frame.PixelWidth, frame.PixelHeight), argb, frame.PixelWidth * 4, 0);
             Name.Content = m_writebarimg;
+            imageSource.Dispose();
         }
 
         /// <summary>
@@ -221,6 +224,7 @@ namespace ScreenPad_Office
             WriteableBitmap m_writebarimg = new WriteableBitmap(Name.Content as BitmapSource ?? frame);
             m_writebarimg.WritePixels(new Int32Rect(0, 0, frame.PixelWidth, frame.PixelHeight), argb, frame.PixelWidth * 4, 0);
             Name.Content = m_writebarimg;
+            imageSource.Dispose();
         }
 
         /// <summary>
@@ -243,12 +247,12 @@ namespace ScreenPad_Office
         }
 
         /// <summary>
-        /// Returns an empty string when the key or file is missing. The read size is MAX_PATH (260)
-        /// while the buffer holds 255 characters.
+        /// Returns an empty string when the key or file is missing. The buffer and the read size
+        /// are both MAX_PATH (260) characters.
         /// </summary>
         public static string IniReadValue(string Section, string Key)
         {
-            StringBuilder temp = new StringBuilder(255);
+            StringBuilder temp = new StringBuilder(MAX_PATH);
             GetPrivateProfileString(Section, Key, "", temp,
            MAX_PATH, Theme_path);
             return temp.ToString();

@@ -1,4 +1,6 @@
 using System.Globalization;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using ScreenPad_Office;
 using Xunit;
@@ -25,6 +27,14 @@ namespace ScreenPad_Office.Tests
             {
                 Thread.CurrentThread.CurrentCulture = before;
             }
+        }
+
+        [Fact]
+        public void BIManager_OnAMachineWithoutTheRetailDemoService_InitialisesTheTracker()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(BIManager).TypeHandle);
+
+            Assert.True((bool)typeof(BIManager).GetField("_initFlag", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
         }
     }
 }
