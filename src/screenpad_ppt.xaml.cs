@@ -180,8 +180,9 @@ namespace ScreenPad_Office
 						break;
 					}
 					// Reached only when the connection succeeded but no presentation window is
-					// visible. The panel then reports an automatic exit and closes.
+					// visible. The panel then reports an automatic exit, once, and closes.
 					BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_PPT, "EXIT_AUTO", BI_BEHAVIOR.Exit, BI_PAGES.PPT_INTRO, 1);
+					Close_by_Auto = false;
 
 					SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
 					SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
@@ -298,7 +299,8 @@ namespace ScreenPad_Office
 
 		/// <summary>
 		/// Reports the crash, tells the service the panel is gone with the 0 pair, then exits with
-		/// code 1. Environment.Exit is used so no further handlers run on the failing state.
+		/// code 1. Environment.Exit is used so no further handlers run on the failing state. The
+		/// title is read on the window's thread, since the exception may come from another thread.
 		/// </summary>
 		void Unhandled_Exception(object sender, UnhandledExceptionEventArgs e)
 		{
@@ -306,16 +308,16 @@ namespace ScreenPad_Office
 
 			BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_PPT, "Unhandled_Exception", BI_BEHAVIOR.ErrorLog, BI_PAGES.ERROR);
 
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, Dispatcher.Invoke(() => this.Title), 0);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, Dispatcher.Invoke(() => this.Title), 0);
 
 			Environment.Exit(1);
 		}
 
 		private void Window_Closed(object sender, EventArgs e)
 		{
-			// Btn_Close_Click clears this flag, so a manual exit is logged once as EXIT_MANUAL and
-			// not again here as EXIT_AUTO.
+			// Btn_Close_Click and Window_GotFocus clear this flag once they have reported the exit,
+			// so it is not logged again here as EXIT_AUTO.
 			if (Close_by_Auto == true)
 			{
 				BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_PPT, "EXIT_AUTO", BI_BEHAVIOR.Exit, BI_PAGES.PPT_INTRO, 1);
@@ -532,7 +534,7 @@ namespace ScreenPad_Office
 								// service believing the panel is still open.
 								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
 								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
-								pptPlugins.KillPowerPointProcess();
+								pptPlugins?.KillPowerPointProcess();
 
 								Application.Current.Shutdown();
 							}
@@ -540,7 +542,7 @@ namespace ScreenPad_Office
 							{
 								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
 								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
-								pptPlugins.KillPowerPointProcess();
+								pptPlugins?.KillPowerPointProcess();
 
 								Application.Current.Shutdown();
 							}
@@ -752,6 +754,9 @@ namespace ScreenPad_Office
 			Close_by_Auto = false;
 
 			BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_PPT, "EXIT_MANUAL", BI_BEHAVIOR.Exit, BI_PAGES.PPT_INTRO, 1);
+
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
 
 			Application.Current.Shutdown();
 		}
@@ -1476,7 +1481,7 @@ namespace ScreenPad_Office
 		/// </summary>
 		public string IniReadValue(string Section, string Key)
 		{
-			StringBuilder temp = new StringBuilder(255);
+			StringBuilder temp = new StringBuilder(MAX_PATH);
 			GetPrivateProfileString(Section, Key, "", temp, MAX_PATH, state);
 			return temp.ToString();
 		}
@@ -1536,6 +1541,7 @@ namespace ScreenPad_Office
 				info.FileName = info.FileName = "shell:appsFolder\\Microsoft.Office.Desktop_8wekyb3d8bbwe!PowerPoint";
 				p.StartInfo = info;
 				p.Start();
+				p.Dispose();
 
 				//PPT_365_version
 				//PPT_2016_version
@@ -1551,6 +1557,7 @@ namespace ScreenPad_Office
 					info.FileName = info.FileName = "shell:appsFolder\\Microsoft.Office.POWERPNT.EXE.15";
 					p.StartInfo = info;
 					p.Start();
+					p.Dispose();
 
 					//PPT_365_version
 					//PPT_2016_version
