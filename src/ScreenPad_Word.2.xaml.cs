@@ -177,9 +177,9 @@ namespace ScreenPad_Office
 					if (mytype.data == "WORD")
 					{
 						// The COM connection is tried only when not yet connected, and the Word
-						// mask is hidden only if InitialWordComObject(20) reports success; on
-						// failure the mask stays up.
-						if (wordPlugins != null && !wordPlugins.isConnect && wordPlugins.InitialWordComObject(20))
+						// mask is hidden once the plugin is connected, before or by
+						// InitialWordComObject(20); on failure the mask stays up.
+						if (wordPlugins != null && (wordPlugins.isConnect || wordPlugins.InitialWordComObject(20)))
 						{
 							Mask_Word.Visibility = Visibility.Collapsed;
 						}
