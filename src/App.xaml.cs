@@ -1,201 +1,176 @@
+using ScreenPad_Office;
 using System;
-using System.Diagnostics.Tracing;
+using System.Linq;
+using System.Management;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows;
+using System.Diagnostics;
 
 namespace ScreenPad_Office
 {
     /// <summary>
-    /// Static helpers that read the current culture once and set up culture-dependent state for the
-    /// app: the decimal separator flag and the merged string dictionary.
+    /// App.xaml 的互動邏輯
     /// </summary>
-    internal class LanguageManager
+    public partial class App : Application
     {
-        /// <summary>
-        /// Defaults to true, so any code that reads it before SetLanguageRegion runs sees a dot
-        /// region.
-        /// </summary>
-        public static bool IsDotRegion = true;
+        [DllImport("user32.dll", CharSet = CharSet.Auto)]
+        private static extern IntPtr FindWindow(string lpClassName, string lpWindowName); 
 
-        public static void SetLanguageRegion()
+        static Mutex mutex;
+        public App()
         {
-            // Formats a known value with the current culture and compares the text, so the
-            // separator is taken from what the culture actually produces. For example, en-US gives
-            // "0.1" and de-DE gives "0,1".
-            string tostring = (0.1).ToString(System.Globalization.CultureInfo.CurrentCulture);
-            // Any result other than exactly "0.1" counts as a comma region, including a culture
-            // whose separator is neither a dot nor a comma.
-            if (tostring == "0.1")
+            AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
+        }
+        /// <summary>
+        /// Embedded dependencies are kept as byte-array resources keyed by the simple assembly name
+        /// with dots turned into underscores, so "Foo.Bar, Version=..." looks for "Foo_Bar".
+        /// </summary>
+        Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
+        {
+            string resourceName = (args.Name.Contains(",") ? args.Name.Substring(0, args.Name.IndexOf(',')) : args.Name.Replace(".dll", ""));
+            resourceName = resourceName.Replace(".", "_");
+
+            // Satellite resource requests return null so culture lookups fall back to the neutral
+            // resources instead of recursing into this handler.
+            if (resourceName.EndsWith("_resources")) return null;
+
+            ResourceManager rm = new ResourceManager(GetType().Namespace + ".Properties.Resources", Assembly.GetExecutingAssembly());
+
+            // A name with no matching resource gives null, which reports the assembly as not found.
+            byte[] assembly = (byte[])rm.GetObject(resourceName);
+            return assembly == null ? null : Assembly.Load(assembly);
+        }
+
+        private void App_Startup(object sender, StartupEventArgs e)
+        {
+            int currentPID = Process.GetCurrentProcess().Id; //My process id
+            // The parent process is looked up through WMI so the panel can tell whether it was
+            // started by BriveriaScreenPad, which chooses the bool passed to each window.
+            string qeuryString = string.Format("SELECT ParentProcessId FROM Win32_Process WHERE ProcessId = {0}", currentPID); //My parent's process id.
+            int iParentPID;
+            using (ManagementObjectSearcher search = new ManagementObjectSearcher(@"root\CIMV2", qeuryString))
+            using (ManagementObjectCollection results = search.Get())
             {
-                IsDotRegion = true;
-                Console.WriteLine("IsDotRegion" + System.Globalization.CultureInfo.CurrentCulture);
-                LogManager.Log("IsDotRegion: " + System.Globalization.CultureInfo.CurrentCulture);
+                var result = results.GetEnumerator();
+                result.MoveNext();
+
+                iParentPID = Convert.ToInt32(result.Current["ParentProcessId"]);
+            }
+
+            // A parent that has already exited is not the host panel.
+            Process parentProcess = null;
+            try
+            {
+                parentProcess = Process.GetProcessById(iParentPID);
+            }
+            catch (ArgumentException)
+            {
+            }
+            
+            // The expected arguments are "0", an application name (WORD, EXCEL or PPT), and
+            // optionally left, top, width and height. Exactly two or six arguments are valid, and
+            // fewer than two shut the program down.
+            if (e.Args.Length >= 2)
+            {
+                if (e.Args[0] == "0")
+                {
+                    ThemeManager.SetThemeState();
+                    LanguageManager.SetLanguageDictionary(this);
+                    LanguageManager.SetLanguageRegion();
+
+                    if (e.Args[1] == "WORD")
+                    {
+                        // A named mutex allows one panel per office application, and it is held in
+                        // a static field so it stays owned for the life of the process.
+                        mutex = new Mutex(false, "Mutex_SeldeLor_Word");
+                        if (!mutex.WaitOne(0, false))
+                        {
+                            Application.Current.Shutdown();
+                            return;
+                        }
+
+                        ScreenPad_Word Word_window;
+
+                        if (parentProcess?.ProcessName == "BriveriaScreenPad")
+                            Word_window = new ScreenPad_Word(true);
+                        else
+                            Word_window = new ScreenPad_Word(false);
+
+                        // Placement is applied only when all four values are given, and they are
+                        // parsed with the current culture's number format.
+                        if (e.Args.Length == 6)
+                        {
+                            Word_window.Left = Convert.ToDouble(e.Args[2]);
+                            Word_window.Top = Convert.ToDouble(e.Args[3]);
+                            Word_window.Width = Convert.ToDouble(e.Args[4]);
+                            Word_window.Height = Convert.ToDouble(e.Args[5]);
+                        }
+
+                        Word_window.Show();
+                    }
+                    else if (e.Args[1] == "EXCEL")
+                    {
+                        mutex = new Mutex(false, "Mutex_SeldeLor_Excel");
+                        if (!mutex.WaitOne(0, false))
+                        {
+                            Application.Current.Shutdown();
+                            return;
+                        }
+
+                        ScreenPad_Excel Word_window;
+
+                        if (parentProcess?.ProcessName == "BriveriaScreenPad")
+                            Word_window = new ScreenPad_Excel(true);
+                        else
+                            Word_window = new ScreenPad_Excel(false);
+
+                        if (e.Args.Length == 6)
+                        {
+                            Word_window.Left = Convert.ToDouble(e.Args[2]);
+                            Word_window.Top = Convert.ToDouble(e.Args[3]);
+                            Word_window.Width = Convert.ToDouble(e.Args[4]);
+                            Word_window.Height = Convert.ToDouble(e.Args[5]);
+                        }
+
+                        Word_window.Show();
+                    }
+                    else if (e.Args[1] == "PPT")
+                    {
+                        mutex = new Mutex(false, "Mutex_SeldeLor_PowerPoint");
+                        if (!mutex.WaitOne(0, false))
+                        {
+                            Application.Current.Shutdown();
+                            return;
+                        }
+
+                        ScreenPad_PPT Word_window;
+
+                        if (parentProcess?.ProcessName == "BriveriaScreenPad")
+                            Word_window = new ScreenPad_PPT(true);
+                        else
+                            Word_window = new ScreenPad_PPT(false);
+
+                        if (e.Args.Length == 6)
+                        {
+                            Word_window.Left = Convert.ToDouble(e.Args[2]);
+                            Word_window.Top = Convert.ToDouble(e.Args[3]);
+                            Word_window.Width = Convert.ToDouble(e.Args[4]);
+                            Word_window.Height = Convert.ToDouble(e.Args[5]);
+                        }
+
+                        Word_window.Show();
+                    }
+                    else
+                        Application.Current.Shutdown();
+                }
+                else
+                    Application.Current.Shutdown();
             }
             else
-            {
-                IsDotRegion = false;
-                Console.WriteLine("IsCommaRegion" + System.Globalization.CultureInfo.CurrentCulture);
-                LogManager.Log("IsCommaRegion: " + System.Globalization.CultureInfo.CurrentCulture);
-            }
-            Console.WriteLine(tostring);
+                Application.Current.Shutdown();
         }
-
-        public static void SetLanguageDictionary(System.Windows.Application app)
-        {
-            LogManager.Log("SetLanguageDictionary start");
-            ResourceDictionary ResourceDictionary = new ResourceDictionary();
-            // This reads the thread's current culture, which is not necessarily the UI culture, so
-            // the regional format setting picks the dictionary.
-            var cultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
-            LogManager.Log("cultureInfo: " + cultureInfo.ToString());
-            LogManager.Log("cultureInfo.TwoLetterISOLanguageName: " + cultureInfo.TwoLetterISOLanguageName.ToString());
-            // Most languages match on the two-letter code alone. Only pt and zh look at the full
-            // culture name to pick a regional variant.
-            switch (cultureInfo.TwoLetterISOLanguageName.ToString())
-            {
-                case "ar":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.ar.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: ar");
-                    break;
-                case "cs":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.cs.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: cs");
-                    break;
-                case "nl":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.nl.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: nl");
-                    break;
-                case "en":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.en.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: en");
-                    break;
-                case "fr":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.fr.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: fr");
-                    break;
-                case "de":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.de.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: de");
-                    break;
-                case "hu":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.hu.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: hu");
-                    break;
-                case "it":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.it.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: it");
-                    break;
-                case "ja":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.ja.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: ja");
-                    break;
-                case "pl":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.pl.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: pl");
-                    break;
-                case "tr":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.tr.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: tr");
-                    break;
-                case "pt":
-                    // Only the exact name "pt-BR" gets the Brazilian file. Every other Portuguese
-                    // culture falls back to the generic pt file.
-                    if (System.Threading.Thread.CurrentThread.CurrentCulture.ToString() == "pt-BR")
-                    {
-                        ResourceDictionary.Source = new Uri("Resources\\StringResources.pt-BR.xaml", UriKind.Relative);
-                        LogManager.Log("SetLanguageDictionary: pt-BR");
-                    }
-                    else
-                    {
-                        ResourceDictionary.Source = new Uri("Resources\\StringResources.pt.xaml", UriKind.Relative);
-                        LogManager.Log("SetLanguageDictionary: pt");
-                    }
-                    break;
-                case "ru":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.ru.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: ru");
-                    break;
-                case "es":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.es.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: es");
-                    break;
-                case "th":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.th.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: th");
-                    break;
-                case "id":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.id.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: id");
-                    break;
-                case "vi":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.vi.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: vi");
-                    break;
-                case "zh":
-                    // zh-CN and zh-SG share one file. Any other Chinese culture, such as zh-HK or
-                    // zh-TW, gets zh-TW.
-                    if (cultureInfo.ToString() == "zh-CN" || cultureInfo.ToString() == "zh-SG")
-                    {
-                        ResourceDictionary.Source = new Uri("Resources\\StringResources.zh-CN.xaml", UriKind.Relative);
-                        LogManager.Log("SetLanguageDictionary: zh-CN");
-                    }
-                    else
-                    {
-                        ResourceDictionary.Source = new Uri("Resources\\StringResources.zh-TW.xaml", UriKind.Relative);
-                        LogManager.Log("SetLanguageDictionary: zh-TW");
-                    }
-                    break;
-                case "he":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.he.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: he");
-                    break;
-                case "ko":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.ko.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: ko");
-                    break;
-                case "ro":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.ro.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: ro");
-                    break;
-                case "sv":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.sv.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: sv");
-                    break;
-                case "uk":
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.uk.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary: uk");
-                    break;
-                // Languages without a case load the base file, which has no language suffix.
-                default:
-                    ResourceDictionary.Source = new Uri("Resources\\StringResources.xaml", UriKind.Relative);
-                    LogManager.Log("SetLanguageDictionary default");
-                    break;
-
-            }
-            // The dictionary is appended to the merged list and nothing is removed first. Calling
-            // this more than once stacks dictionaries, and WPF resolves keys from the last one
-            // added.
-            app.Resources.MergedDictionaries.Add(ResourceDictionary);
-            LogManager.Log("SetLanguageDictionary end");
-        }
-    }
-
-    /// <summary>
-    /// The Guid identifies this source to trace listeners, so changing the Name or Guid means
-    /// existing trace sessions no longer receive its events.
-    /// </summary>
-    [EventSource(Name = "SeldeLor", Guid = "{0C38EB47-9955-4E90-A5B1-AE1CEF2346E8}")]
-    public sealed class AppEventSource : EventSource
-    {
-        /// <summary>
-        /// A single shared instance. EventSource instances with the same identity should not be
-        /// created twice in a process.
-        /// </summary>
-        public static AppEventSource Log = new AppEventSource();
-
-        /// <summary>
-        /// The event id passed to WriteEvent must match the id in the Event attribute.
-        /// </summary>
-        [Event(1)]
-        public void LogEvent(string message) { WriteEvent(1, message); }
     }
 }
