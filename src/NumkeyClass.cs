@@ -52,106 +52,106 @@ namespace ScreenPad_Office
         const string NUMPAD_EQUAL = "=";
 
         /// <summary>
-        /// The second argument is used as the function id in the WM_COPYDATA wParam, not as a key.
-        /// Characters go through id 0x64 (100, FunctionIdSendString).
+        /// The second argument is the function id in the WM_COPYDATA wParam. Characters go through
+        /// FunctionIdSendString.
         /// </summary>
         public void Send_Numkey_0()
         {
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_0);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_0);
         }
 
         public void Send_Numkey_1()
         {     
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_1);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_1);
         }
 
         public void Send_Numkey_2()
         {     
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_2);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_2);
         }
 
         public void Send_Numkey_3()
         {     
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_3);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_3);
         }
 
         public void Send_Numkey_4()
         {     
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_4);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_4);
         }
 
         public void Send_Numkey_5()
         {      
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_5);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_5);
         }
 
         public void Send_Numkey_6()
         {      
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_6);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_6);
         }
 
         public void Send_Numkey_7()
         {      
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_7);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_7);
         }
 
         public void Send_Numkey_8()
         {     
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_8);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_8);
         }
 
         public void Send_Numkey_9()
         {     
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_9);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_9);
         }
 
         public void Send_Numkey_Point()
         {     
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_POINT);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_POINT);
         }
 
         public void Send_Numkey_Comma()
         {     
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_COMMA);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_COMMA);
         }
 
         public void Send_Numkey_Devide()
         {     
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_DIVIDE);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_DIVIDE);
         }
 
         public void Send_Numkey_Multiply()
         {      
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_MULTIPLY);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_MULTIPLY);
         }
 
         public void Send_Numkey_Substract()
         {            
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_SUBTRACT);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_SUBTRACT);
         }
 
         public void Send_Numkey_Add()
         {           
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_ADD);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_ADD);
         }
 
         public void Send_Numkey_Equal()
         {          
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_EQUAL);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_EQUAL);
         }
 
         public void Send_Numkey_Percent()
         {          
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD4, NUMPAD_PERCENT);
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_PERCENT);
         }
 
         /// <summary>
-        /// Control keys use id 0x67 (103, FunctionIdSendInput), and the key code travels as decimal
+        /// Control keys use FunctionIdSendInput, and the key code travels as decimal
         /// text: VK_BACK becomes "8".
         /// </summary>
         public void Send_Numkey_Back()
         {          
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD7, VK_BACK.ToString());
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendInput, VK_BACK.ToString());
         }
 
         
@@ -161,7 +161,7 @@ namespace ScreenPad_Office
         /// </summary>
         public void Send_Numkey_Enter()
         {          
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD7, VK_RETURN.ToString());
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendInput, VK_RETURN.ToString());
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace ScreenPad_Office
         /// </summary>
         public void Send_Numkey_Numlk()
         {          
-            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, VK_NUMPAD7, VK_NUMLOCK.ToString());
+            SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendInput, VK_NUMLOCK.ToString());
         }
 
        

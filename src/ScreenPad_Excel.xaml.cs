@@ -168,7 +168,7 @@ namespace ScreenPad_Office
             WindowInteropHelper helper = new WindowInteropHelper(this);
             // Clears the sizing-frame style bit (0x00040000) and keeps every other style bit, so
             // the borderless window cannot be resized from its edges.
-            WindowControlClass.SetWindowLong(helper.Handle, WindowControlClass.GWL_STYLE, WindowControlClass.GetWindowLong(helper.Handle, WindowControlClass.GWL_STYLE) & ~0x00040000);
+            WindowControlClass.SetWindowLong(helper.Handle, WindowControlClass.GWL_STYLE, WindowControlClass.GetWindowLong(helper.Handle, WindowControlClass.GWL_STYLE) & ~WindowControlClass.WS_THICKFRAME);
 
             // Registered here, not in the constructor, so any later crash still reports to the
             // service and exits with code 1.

@@ -184,8 +184,8 @@ namespace ScreenPad_Office
 					BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_PPT, "EXIT_AUTO", BI_BEHAVIOR.Exit, BI_PAGES.PPT_INTRO, 1);
 					Close_by_Auto = false;
 
-					SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
-					SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
+					SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+					SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
 
 					Application.Current.Shutdown();
 				}
@@ -226,12 +226,12 @@ namespace ScreenPad_Office
 			// window is maximized in Window_Loaded and is not meant to be resized by touch.
 			WindowControlClass.SetWindowLong(wndHelper.Handle, WindowControlClass.GWL_STYLE,
 				WindowControlClass.GetWindowLong(wndHelper.Handle, WindowControlClass.GWL_STYLE) &
-				~0x00040000);
+				~WindowControlClass.WS_THICKFRAME);
 
 			//Do not activate the window when it is clicked
-			WindowControlClass.SetWindowLong(wndHelper.Handle, -20,
-				WindowControlClass.GetWindowLong(wndHelper.Handle, -20) |
-				0x08000000);
+			WindowControlClass.SetWindowLong(wndHelper.Handle, WindowControlClass.GWL_EXSTYLE,
+				WindowControlClass.GetWindowLong(wndHelper.Handle, WindowControlClass.GWL_EXSTYLE) |
+				WindowControlClass.WS_EX_NOACTIVATE);
 
 			//Debug 當軟體非正常關閉，進入下方的 function
 			AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(Unhandled_Exception);
@@ -242,8 +242,8 @@ namespace ScreenPad_Office
 
 			// Messages 102 and 107 carry the window title with 1 on start. Every exit path in this
 			// class sends the same pair with 0, so add the 0 pair to any new exit path.
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 1);
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 1);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, this.Title, (int)SendMessageManager.MsgMode.ControlBySeldeLor);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, this.Title, (int)SendMessageManager.MsgMode.ControlBySeldeLor);
 
 			//讀取PPT Link 狀態
 			PowerPointFlag = IniReadValue("SetPowerPointFlag", "flag");
@@ -272,7 +272,7 @@ namespace ScreenPad_Office
 				IniWriteValue("SetExcelFlag", "flag", "false");
 				IniWriteValue("SetPowerPointFlag", "flag", "false");
 
-				SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 108, "", 0);
+				SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.UPDATE_OFFICE_SELDELORSETTING, "", 0);
 			}
 
 			//由 Control Center 啟動，檢查 PowerPoint 是否已經啟動
@@ -308,8 +308,8 @@ namespace ScreenPad_Office
 
 			BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_PPT, "Unhandled_Exception", BI_BEHAVIOR.ErrorLog, BI_PAGES.ERROR);
 
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, Dispatcher.Invoke(() => this.Title), 0);
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, Dispatcher.Invoke(() => this.Title), 0);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, Dispatcher.Invoke(() => this.Title), (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, Dispatcher.Invoke(() => this.Title), (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
 
 			Environment.Exit(1);
 		}
@@ -462,7 +462,7 @@ namespace ScreenPad_Office
 
 			switch (msg)
 			{
-				case 0x4A: /* WM_COPYDATA for special events */
+				case (int)MsgCenter.OFFICE_CONTROL: /* WM_COPYDATA for special events */
 					{
 						StackRecord Command;
 						// lParam of WM_COPYDATA points to a COPYDATASTRUCT, and its lpData points
@@ -532,16 +532,16 @@ namespace ScreenPad_Office
 								// The service is told of the exit before the process is ended and
 								// the application shuts down. Changing this order would leave the
 								// service believing the panel is still open.
-								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
-								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
+								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
 								pptPlugins?.KillPowerPointProcess();
 
 								Application.Current.Shutdown();
 							}
 							else if (Command.data == "Kill")
 							{
-								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
-								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
+								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+								SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
 								pptPlugins?.KillPowerPointProcess();
 
 								Application.Current.Shutdown();
@@ -755,8 +755,8 @@ namespace ScreenPad_Office
 
 			BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_PPT, "EXIT_MANUAL", BI_BEHAVIOR.Exit, BI_PAGES.PPT_INTRO, 1);
 
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
 
 			Application.Current.Shutdown();
 		}
@@ -1431,7 +1431,7 @@ namespace ScreenPad_Office
 			// Writes "false" and then sends 108, so the file already holds the new value when the
 			// message goes out.
 			IniWriteValue("SetPowerPointFlag", "flag", "false");
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 108, "", 0);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.UPDATE_OFFICE_SELDELORSETTING, "", 0);
 
 			BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_PPT, "LINK_DISABLE", BI_BEHAVIOR.Click, BI_PAGES.PPT_INTRO);
 
@@ -1444,7 +1444,7 @@ namespace ScreenPad_Office
 		{
 			// This path writes "true" before sending 108, the same order as when unlinking.
 			IniWriteValue("SetPowerPointFlag", "flag", "true");
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 108, "", 0);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.UPDATE_OFFICE_SELDELORSETTING, "", 0);
 
 			BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_PPT, "LINK_ENABLE", BI_BEHAVIOR.Click, BI_PAGES.PPT_INTRO);
 

@@ -240,12 +240,12 @@ namespace ScreenPad_Office
             // these handlers, for example 8364, rely on the plugin accepting code points beyond a
             // single byte.
             wordPlugins.Word_Symbol(163, "(normal text)");
-            // Key 39 is pressed and then released. In the Win32 keybd_event convention used here,
-            // flag 0 is key-down and flag 2 is key-up, so the pair makes one complete keystroke.
+            // The right arrow key is pressed and then released. In the Win32 keybd_event convention,
+            // flag 0 is key-down and KEYEVENTF_KEYUP is key-up, so the pair makes one keystroke.
             // The order matters. If the release is dropped, the key stays logically held down in
             // the system. If the two calls are swapped, the release comes before any press.
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -254,8 +254,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_02_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(165, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -264,8 +264,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_03_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(8353, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -274,8 +274,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_04_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(8364, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -284,8 +284,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_05_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(164, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -294,8 +294,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_06_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(3647, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -304,8 +304,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_07_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(167, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -314,8 +314,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_08_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(8251, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -324,8 +324,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_11_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(8592, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -334,8 +334,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_12_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(8593, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -344,8 +344,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_13_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(8594, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -354,8 +354,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_14_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(8595, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -364,8 +364,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_15_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(169, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -374,8 +374,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_16_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(174, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -384,8 +384,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_17_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(8482, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -394,8 +394,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_18_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(177, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -404,8 +404,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_21_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(8451, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -414,8 +414,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_22_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(8457, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -424,8 +424,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_23_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(956, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -434,8 +434,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_24_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(9675, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -444,8 +444,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_25_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(9678, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -454,8 +454,8 @@ namespace ScreenPad_Office
         private void Btn_InsrtSymbols_26_Click(object sender, RoutedEventArgs e)
         {
             wordPlugins.Word_Symbol(9734, "(normal text)");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -467,8 +467,8 @@ namespace ScreenPad_Office
             // position in Wingdings, not as a character in the current font. Changing the font
             // string changes which glyph is inserted.
             wordPlugins.Word_Symbol(74, "Wingdings");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);
@@ -479,8 +479,8 @@ namespace ScreenPad_Office
             // The number 76 is also a Wingdings position. It only gives the intended glyph while
             // the font name stays "Wingdings".
             wordPlugins.Word_Symbol(76, "Wingdings");
-            GeneralClass.keybd_event(39, 0, 0, 0);
-            GeneralClass.keybd_event(39, 0, 2, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, 0, 0);
+            GeneralClass.keybd_event(GeneralClass.VK_RIGHT, 0, GeneralClass.KEYEVENTF_KEYUP, 0);
             ETWLog.Log.Message("INSERT_SYMBOLS");
 
                         BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "INSERT_SYMBOLS", BusinessIntelligenceCollection.Collection.BI_BEHAVIOR.Click, BusinessIntelligenceCollection.Collection.BI_PAGES.ONE_WORD_ADD_PAGE_NUMBERS, 1);

@@ -160,9 +160,9 @@ namespace ScreenPad_Office
 			// The flag is re-read from the INI file on every message the window receives, not only
 			// on WM_COPYDATA.
 			WordFlag = IniReadValue("SetWordFlag", "flag");
-			// 0x4A is WM_COPYDATA; every other message falls through and returns zero without
+			// OFFICE_CONTROL is WM_COPYDATA; every other message falls through and returns zero without
 			// setting handled, so WPF still processes it.
-			if (msg == 0x4A)
+			if (msg == (int)MsgCenter.OFFICE_CONTROL)
 			{
 				// lParam points to a COPYDATASTRUCT owned by the sender and valid only during this
 				// call, so the payload is unmarshalled at once rather than kept.
@@ -206,10 +206,10 @@ namespace ScreenPad_Office
 
 							if (hWnd != IntPtr.Zero)
 							{
-								// GetWindowLong(-16) reads the window style and 268435456 is
-								// WS_VISIBLE. Hidden editor windows are skipped; a single visible
+								// GetWindowLong(GWL_STYLE) reads the window style. Hidden
+								// editor windows are skipped; a single visible
 								// one returns early and keeps the toolbar running.
-								if ((WindowControlClass.GetWindowLong(hWnd, -16) & 268435456) == 0)
+								if ((WindowControlClass.GetWindowLong(hWnd, WindowControlClass.GWL_STYLE) & WindowControlClass.WS_VISIBLE) == 0)
 								{
 									continue;
 								}
@@ -225,15 +225,15 @@ namespace ScreenPad_Office
 
 						// Both notifications go out before Shutdown, because the process ends
 						// right after and could not send them later.
-						SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
-						SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
+						SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+						SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
 						Application.Current.Shutdown();
 					}
 					// "Kill" shuts down at once without checking for editor windows.
 					if (mytype.data == ("Kill"))
 					{
-						SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
-						SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
+						SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+						SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
 						Application.Current.Shutdown();
 					}
 				}
@@ -642,8 +642,8 @@ namespace ScreenPad_Office
 			Close_by_Auto = false;
 			// The event is sent without waiting so that exit is not delayed by telemetry.
 			BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "EXIT_MANUAL", BI_BEHAVIOR.Exit, BI_PAGES._3040_2_11207_SCREENXPERT_OFFICE_WORD_FIRST_SCREEN, 1);
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 0);
-			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 0);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+			SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, this.Title, (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
 			Application.Current.Shutdown();
 		}
 		private void Btn_Row2BG_Click(object sender, RoutedEventArgs e)

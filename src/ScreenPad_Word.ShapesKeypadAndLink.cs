@@ -592,7 +592,7 @@ namespace ScreenPad_Office
             // Sends the same message as link-confirm. The service can tell the two apart only by
             // reading the flag that was just written to the INI file, so the write has to come
             // first.
-            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (100 + 8), "", 0);
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.UPDATE_OFFICE_SELDELORSETTING, "", 0);
 
             //send BI 
             BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD,
@@ -614,7 +614,7 @@ namespace ScreenPad_Office
         {
             //寫入狀態
             WritePrivateProfileString("SetWordFlag", "flag", "true", state);    //變更狀態為True   //存到ini檔
-            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (100 + 8), "", 0); 
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.UPDATE_OFFICE_SELDELORSETTING, "", 0); 
 
             //send BI 
             BIManager.BISendEventNoWait(BusinessIntelligenceCollection.Collection.BI_SUBJECTS.SCREENXPERT_OFFICE_WORD,

@@ -237,12 +237,12 @@ namespace ScreenPad_Office
             // Clearing bit 0x40000 in the window style (index -16, GWL_STYLE) removes
             // WS_THICKFRAME, so the maximized panel has no resizable border and the user cannot
             // drag its edges.
-            WindowControlClass.SetWindowLong(handle, -16, WindowControlClass.GetWindowLong(handle, -16) & ~0x40000);
+            WindowControlClass.SetWindowLong(handle, WindowControlClass.GWL_STYLE, WindowControlClass.GetWindowLong(handle, WindowControlClass.GWL_STYLE) & ~WindowControlClass.WS_THICKFRAME);
             // Setting bit 0x8000000 in the extended style (index -20, GWL_EXSTYLE) adds
             // WS_EX_NOACTIVATE, so tapping the panel does not take focus from the word processor.
             // Keystrokes sent from the panel then still reach the document rather than this
             // window.
-            WindowControlClass.SetWindowLong(handle, -20, WindowControlClass.GetWindowLong(handle, -20) | 0x8000000);
+            WindowControlClass.SetWindowLong(handle, WindowControlClass.GWL_EXSTYLE, WindowControlClass.GetWindowLong(handle, WindowControlClass.GWL_EXSTYLE) | WindowControlClass.WS_EX_NOACTIVATE);
 
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(Unhandled_Exception);
             // The hook has to be attached after base.OnSourceInitialized has created the
@@ -254,8 +254,8 @@ namespace ScreenPad_Office
             // These two messages pass the window title with a value of 1; the close button,
             // Unhandled_Exception and the other exit paths send the same two ids with 0. They must
             // all keep sending the same ids and title so that each 1 gets its matching 0.
-            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, this.Title, 1);
-            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, this.Title, 1);
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, this.Title, (int)SendMessageManager.MsgMode.ControlBySeldeLor);
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, this.Title, (int)SendMessageManager.MsgMode.ControlBySeldeLor);
 
             // The link setting is read as a raw string, and only the exact text "true" counts as
             // linked. Any other value, including an empty result, shows the Link button instead.
@@ -287,7 +287,7 @@ namespace ScreenPad_Office
 
                 // This message goes out only on the first-run path, when the config file did not
                 // exist yet.
-                SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 108, "", 0);
+                SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.UPDATE_OFFICE_SELDELORSETTING, "", 0);
             }
 
             
@@ -354,8 +354,8 @@ namespace ScreenPad_Office
             // is not certain the event is delivered before the process ends.
             BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "Unhandled_Exception", BI_BEHAVIOR.ErrorLog, BI_PAGES.ERROR_LOG, 1);
 
-            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 102, Dispatcher.Invoke(() => this.Title), 0);
-            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", 107, Dispatcher.Invoke(() => this.Title), 0);
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_OPEN, Dispatcher.Invoke(() => this.Title), (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
+            SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.WM_OFFICE_CLOSE, Dispatcher.Invoke(() => this.Title), (int)SendMessageManager.MsgMode.NoControlBySeldeLor);
 
             // Environment.Exit ends the process at once with code 1. Window_Closed and its exit
             // analytics are skipped on this path.
