@@ -78,7 +78,7 @@ namespace ScreenPad_Office
                     //是否連結到Excel的com物件
                     isConnect = true;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     Thread.Sleep(20);
 

@@ -120,7 +120,7 @@ namespace ScreenPad_Office
         private bool isInsert = false;
         private bool isFormula = false;
         /// <summary>
-        /// Unused in the code shown.
+        /// Unused.
         /// </summary>
         private Point lastPoint_FontSize;
         private bool isNumkey_NumLk = false;
@@ -369,10 +369,8 @@ namespace ScreenPad_Office
             {
                 // For OFFICE_CONTROL, lParam points to a COPYDATASTRUCT whose lpData points to a
                 // StackRecord. That record's layout must match the sender's byte for byte.
-                COPYDATASTRUCT mystr1 = new COPYDATASTRUCT();
-                Type mytype1 = mystr1.GetType();
-                mystr1 = (COPYDATASTRUCT)(Marshal.PtrToStructure(lParam, mytype1));
-                StackRecord st = (StackRecord)(Marshal.PtrToStructure(mystr1.lpData, typeof(StackRecord)));
+                COPYDATASTRUCT copyData = (COPYDATASTRUCT)(Marshal.PtrToStructure(lParam, typeof(COPYDATASTRUCT)));
+                StackRecord st = (StackRecord)(Marshal.PtrToStructure(copyData.lpData, typeof(StackRecord)));
                 if (st.command == "ForegroundChange")
                 {
                     Console.WriteLine("ForegroundChange -> " + st.data);
@@ -723,7 +721,7 @@ namespace ScreenPad_Office
                 {
                     ThemeManager.ChangePixelColor(Btn_Formula, Img_Formula, 64, 255, 96);
                     foreground = new SolidColorBrush(Color.FromArgb(255, 64, 255, 96));
-                    Btn_Formulas.Foreground = (System.Windows.Media.Brush)foreground;
+                    Btn_Formulas.Foreground = foreground;
                 }
                 else
                 {
@@ -1781,7 +1779,7 @@ namespace ScreenPad_Office
                 System.Diagnostics.Process Launch = new System.Diagnostics.Process();
                 System.Diagnostics.ProcessStartInfo StartInfo = new System.Diagnostics.ProcessStartInfo();
                 StartInfo.UseShellExecute = true;
-                StartInfo.FileName = StartInfo.FileName = @"shell:appsFolder\Microsoft.Office.Desktop_8wekyb3d8bbwe!Excel";
+                StartInfo.FileName = @"shell:appsFolder\Microsoft.Office.Desktop_8wekyb3d8bbwe!Excel";
                 Launch.StartInfo = StartInfo;
                 Launch.Start();
                 Launch.Dispose();
@@ -1794,7 +1792,7 @@ namespace ScreenPad_Office
                     System.Diagnostics.Process Launch = new System.Diagnostics.Process();
                     System.Diagnostics.ProcessStartInfo StartInfo = new System.Diagnostics.ProcessStartInfo();
                     StartInfo.UseShellExecute = true;
-                    StartInfo.FileName = StartInfo.FileName = @"shell:appsFolder\Microsoft.Office.EXCEL.EXE.15";
+                    StartInfo.FileName = @"shell:appsFolder\Microsoft.Office.EXCEL.EXE.15";
                     Launch.StartInfo = StartInfo;
                     Launch.Start();
                     Launch.Dispose();
@@ -1845,7 +1843,7 @@ namespace ScreenPad_Office
                 if (Theme == "Dark")
                 {
                     SolidColorBrush foreground = new SolidColorBrush(Color.FromArgb(255, 64, 255, 96));
-                    Btn_Formulas.Foreground = (System.Windows.Media.Brush)foreground;
+                    Btn_Formulas.Foreground = foreground;
                 }
                 else
                 {

@@ -237,7 +237,7 @@ namespace ScreenPad_Office
 			AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(Unhandled_Exception);
 
 			//Set hook for receiving message from system
-			HwndSource source = PresentationSource.FromVisual((Visual)this) as System.Windows.Interop.HwndSource;
+			HwndSource source = PresentationSource.FromVisual(this) as System.Windows.Interop.HwndSource;
 			source.AddHook(WndProc);
 
 			// Messages 102 and 107 carry the window title with 1 on start. Every exit path in this
@@ -905,7 +905,7 @@ namespace ScreenPad_Office
 			// Setting Value raises Slider_Transparent_ValueChanged whenever the value actually
 			// changes. That writes the same transparency back and sends a TRANSPARENCY event even
 			// though the user has not moved the slider.
-			Slider_Transparent.Value = (double)(current_Transparent * 100f);
+			Slider_Transparent.Value = current_Transparent * 100f;
 			Slider_Transparent_Text.Text = (int)Slider_Transparent.Value + "%";
 
 			Theme = FindResource("Theme") as string;
@@ -1538,7 +1538,7 @@ namespace ScreenPad_Office
 				System.Diagnostics.Process p = new System.Diagnostics.Process();
 				System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
 				info.UseShellExecute = true;
-				info.FileName = info.FileName = "shell:appsFolder\\Microsoft.Office.Desktop_8wekyb3d8bbwe!PowerPoint";
+				info.FileName = "shell:appsFolder\\Microsoft.Office.Desktop_8wekyb3d8bbwe!PowerPoint";
 				p.StartInfo = info;
 				p.Start();
 				p.Dispose();
@@ -1554,7 +1554,7 @@ namespace ScreenPad_Office
 					System.Diagnostics.Process p = new System.Diagnostics.Process();
 					System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
 					info.UseShellExecute = true;
-					info.FileName = info.FileName = "shell:appsFolder\\Microsoft.Office.POWERPNT.EXE.15";
+					info.FileName = "shell:appsFolder\\Microsoft.Office.POWERPNT.EXE.15";
 					p.StartInfo = info;
 					p.Start();
 					p.Dispose();

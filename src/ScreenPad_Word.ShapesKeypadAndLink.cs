@@ -548,11 +548,11 @@ namespace ScreenPad_Office
             IntPtr hWnd = IntPtr.Zero;
             while ((hWnd = WindowControlClass.FindWindowEx(IntPtr.Zero, hWnd, "OpusApp", null)) != IntPtr.Zero)
             {
-                int styles = WindowControlClass.GetWindowLong(hWnd, (int)WindowControlClass.GWL_STYLE);
+                int styles = WindowControlClass.GetWindowLong(hWnd, WindowControlClass.GWL_STYLE);
 
                 // Hidden windows of the class are skipped, so a running but invisible instance
                 // counts as not found.
-                if ((styles & (int)WindowControlClass.WS_VISIBLE) == 0)
+                if ((styles & WindowControlClass.WS_VISIBLE) == 0)
                     continue;
                 else
                     return;
@@ -659,7 +659,7 @@ namespace ScreenPad_Office
                 // UseShellExecute must be true, because a "shell:appsFolder" path is resolved by
                 // the shell rather than run as an executable file.
                 myProcessStartInfo.UseShellExecute = true;
-                myProcessStartInfo.FileName = myProcessStartInfo.FileName = @"shell:appsFolder\Microsoft.Office.Desktop_8wekyb3d8bbwe!Word";
+                myProcessStartInfo.FileName = @"shell:appsFolder\Microsoft.Office.Desktop_8wekyb3d8bbwe!Word";
                 myProcess.StartInfo = myProcessStartInfo;
                 myProcess.Start();
                 myProcess.Dispose();
@@ -672,7 +672,7 @@ namespace ScreenPad_Office
                     System.Diagnostics.Process myProcess = new System.Diagnostics.Process();
                     System.Diagnostics.ProcessStartInfo myProcessStartInfo = new System.Diagnostics.ProcessStartInfo();
                     myProcessStartInfo.UseShellExecute = true;
-                    myProcessStartInfo.FileName = myProcessStartInfo.FileName = @"shell:appsFolder\Microsoft.Office.WINWORD.EXE.15";
+                    myProcessStartInfo.FileName = @"shell:appsFolder\Microsoft.Office.WINWORD.EXE.15";
                     myProcess.StartInfo = myProcessStartInfo;
                     myProcess.Start();
                     myProcess.Dispose();

@@ -96,8 +96,7 @@ namespace ScreenPad_Office
             {
                 try
                 {
-                    object app_ = Marshal.GetActiveObject("Word.Application");
-                    wordApp = (WordProcess)app_;
+                    wordApp = (WordProcess)Marshal.GetActiveObject("Word.Application");
                     // Events are hooked before isConnect is set, so a failure here is retried like
                     // a failed attach.
                     SetWordEvent();
