@@ -49,9 +49,9 @@ namespace ScreenPad_Office
             int currentPID = Process.GetCurrentProcess().Id; //My process id
             // The parent process is looked up through WMI so the panel can tell whether it was
             // started by BriveriaScreenPad, which chooses the bool passed to each window.
-            string qeuryString = string.Format("SELECT ParentProcessId FROM Win32_Process WHERE ProcessId = {0}", currentPID); //My parent's process id.
+            string queryString = string.Format("SELECT ParentProcessId FROM Win32_Process WHERE ProcessId = {0}", currentPID); //My parent's process id.
             int iParentPID;
-            using (ManagementObjectSearcher search = new ManagementObjectSearcher(@"root\CIMV2", qeuryString))
+            using (ManagementObjectSearcher search = new ManagementObjectSearcher(@"root\CIMV2", queryString))
             using (ManagementObjectCollection results = search.Get())
             {
                 var result = results.GetEnumerator();
@@ -120,22 +120,22 @@ namespace ScreenPad_Office
                             return;
                         }
 
-                        ScreenPad_Excel Word_window;
+                        ScreenPad_Excel Excel_window;
 
                         if (parentProcess?.ProcessName == "BriveriaScreenPad")
-                            Word_window = new ScreenPad_Excel(true);
+                            Excel_window = new ScreenPad_Excel(true);
                         else
-                            Word_window = new ScreenPad_Excel(false);
+                            Excel_window = new ScreenPad_Excel(false);
 
                         if (e.Args.Length == 6)
                         {
-                            Word_window.Left = Convert.ToDouble(e.Args[2]);
-                            Word_window.Top = Convert.ToDouble(e.Args[3]);
-                            Word_window.Width = Convert.ToDouble(e.Args[4]);
-                            Word_window.Height = Convert.ToDouble(e.Args[5]);
+                            Excel_window.Left = Convert.ToDouble(e.Args[2]);
+                            Excel_window.Top = Convert.ToDouble(e.Args[3]);
+                            Excel_window.Width = Convert.ToDouble(e.Args[4]);
+                            Excel_window.Height = Convert.ToDouble(e.Args[5]);
                         }
 
-                        Word_window.Show();
+                        Excel_window.Show();
                     }
                     else if (e.Args[1] == "PPT")
                     {
@@ -146,22 +146,22 @@ namespace ScreenPad_Office
                             return;
                         }
 
-                        ScreenPad_PPT Word_window;
+                        ScreenPad_PPT PPT_window;
 
                         if (parentProcess?.ProcessName == "BriveriaScreenPad")
-                            Word_window = new ScreenPad_PPT(true);
+                            PPT_window = new ScreenPad_PPT(true);
                         else
-                            Word_window = new ScreenPad_PPT(false);
+                            PPT_window = new ScreenPad_PPT(false);
 
                         if (e.Args.Length == 6)
                         {
-                            Word_window.Left = Convert.ToDouble(e.Args[2]);
-                            Word_window.Top = Convert.ToDouble(e.Args[3]);
-                            Word_window.Width = Convert.ToDouble(e.Args[4]);
-                            Word_window.Height = Convert.ToDouble(e.Args[5]);
+                            PPT_window.Left = Convert.ToDouble(e.Args[2]);
+                            PPT_window.Top = Convert.ToDouble(e.Args[3]);
+                            PPT_window.Width = Convert.ToDouble(e.Args[4]);
+                            PPT_window.Height = Convert.ToDouble(e.Args[5]);
                         }
 
-                        Word_window.Show();
+                        PPT_window.Show();
                     }
                     else
                         Application.Current.Shutdown();

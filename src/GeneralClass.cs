@@ -14,7 +14,7 @@ namespace ScreenPad_Office
         public const int KEYEVENTF_EXTENDEDKEY = 1;
         public const int KEYEVENTF_KEYUP = 2;
 
-        public const int VK_SHIFT = 0xA0;      //SHIFT   
+        public const int VK_LSHIFT = 0xA0;      //SHIFT   
         public const int VK_LCONTROL = 0xA2;
         public const int VK_F1 = 0x70;
         public const int VK_F5 = 0x74;
@@ -58,19 +58,19 @@ namespace ScreenPad_Office
             if (isCopy)
             {
                 keybd_event(VK_LCONTROL, 0, 0, 0);  //Ctrl键盘按下
-                keybd_event(VK_SHIFT, 0, 0, 0);
+                keybd_event(VK_LSHIFT, 0, 0, 0);
                 keybd_event(VK_C, 0, KEYEVENTF_EXTENDEDKEY, 0);
                 keybd_event(VK_C, 0, KEYEVENTF_KEYUP, 0);
-                keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYUP, 0);
+                keybd_event(VK_LSHIFT, 0, KEYEVENTF_KEYUP, 0);
                 keybd_event(VK_LCONTROL, 0, KEYEVENTF_KEYUP, 0); //Ctrl键盘松开
             }
             else
             {
                 keybd_event(VK_LCONTROL, 0, 0, 0);  //Ctrl键盘按下
-                keybd_event(VK_SHIFT, 0, 0, 0);              
+                keybd_event(VK_LSHIFT, 0, 0, 0);              
                 keybd_event(VK_V, 0, KEYEVENTF_EXTENDEDKEY, 0);
                 keybd_event(VK_V, 0, KEYEVENTF_KEYUP, 0);
-                keybd_event(VK_SHIFT, 0, KEYEVENTF_KEYUP, 0);
+                keybd_event(VK_LSHIFT, 0, KEYEVENTF_KEYUP, 0);
                 keybd_event(VK_LCONTROL, 0, KEYEVENTF_KEYUP, 0); //Ctrl键盘松开
             }
         }

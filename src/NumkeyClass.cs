@@ -115,7 +115,7 @@ namespace ScreenPad_Office
             SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_COMMA);
         }
 
-        public void Send_Numkey_Devide()
+        public void Send_Numkey_Divide()
         {     
             SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_DIVIDE);
         }
@@ -125,7 +125,7 @@ namespace ScreenPad_Office
             SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_MULTIPLY);
         }
 
-        public void Send_Numkey_Substract()
+        public void Send_Numkey_Subtract()
         {            
             SendMessageManager.SendMessageTimeoutEx(SendMessageManager.featureServiceWindowName, (uint)SendMessageManager.FeatureServiceFunctionId.FunctionIdSendString, NUMPAD_SUBTRACT);
         }

@@ -133,7 +133,7 @@ namespace ScreenPad_Office
         /// Set by the first "SELDELOR" foreground notice after an automatic launch, so that first
         /// notice is skipped and later ones check for a live Excel window.
         /// </summary>
-        bool adpative_first_flag = false;
+        bool adaptive_first_flag = false;
         /// <summary>
         /// True when the control center started the panel; Window_Loaded and the "SELDELOR" branch
         /// of WndProc choose their path by it.
@@ -192,7 +192,7 @@ namespace ScreenPad_Office
             // Otherwise all three office flags are written as "false", which
             // WritePrivateProfileString does by creating the file, and the service is told to
             // reload.
-            if (System.IO.File.Exists(state))
+            if (System.IO.File.Exists(iniPath))
             {
                 if (ExcelFlag == "true")
                 {
@@ -398,9 +398,9 @@ namespace ScreenPad_Office
                         {
                             // The first "SELDELOR" notice after an automatic launch is swallowed;
                             // every later one runs the Excel check.
-                            if (!adpative_first_flag)
+                            if (!adaptive_first_flag)
                             {
-                                adpative_first_flag = true;
+                                adaptive_first_flag = true;
                                 return new IntPtr(0);
                             }
                             FindExcelWindow();
@@ -1046,7 +1046,7 @@ namespace ScreenPad_Office
         }
 
         //Darkred
-        private void Btn_FontEditor_DarkRed_Click(object sender, RoutedEventArgs e)
+        private void Btn_FontColor_DarkRed_Click(object sender, RoutedEventArgs e)
         {
             excelPlugins.Excel_FontColor(System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.FromArgb(192, 0, 0)));
             ETWLog.Log.Message("FONT_COLOR");
@@ -1472,7 +1472,7 @@ namespace ScreenPad_Office
 
         private void Btn_Numkey_Slash_Click(object sender, RoutedEventArgs e)
         {
-            numKey.Send_Numkey_Devide();
+            numKey.Send_Numkey_Divide();
             ETWLog.Log.Message("NUMBER_KEY");
             BI_Numkey_First_Click();
         }
@@ -1485,9 +1485,9 @@ namespace ScreenPad_Office
             BI_Numkey_First_Click();
         }
 
-        private void Btn_Numkey_Substract_Click(object sender, RoutedEventArgs e)
+        private void Btn_Numkey_Subtract_Click(object sender, RoutedEventArgs e)
         {
-            numKey.Send_Numkey_Substract();
+            numKey.Send_Numkey_Subtract();
             ETWLog.Log.Message("NUMBER_KEY");
             BI_Numkey_First_Click();
         }
@@ -1620,7 +1620,7 @@ namespace ScreenPad_Office
         /// A single settings file shared with the feature service and the other office panels.
         /// IniFile can repoint it for the whole process because the field is static.
         /// </summary>
-        private static string state = "C:\\ProgramData\\BRIVERIA\\ScreenXpert\\SeldeLorSetting.ini";
+        private static string iniPath = "C:\\ProgramData\\BRIVERIA\\ScreenXpert\\SeldeLorSetting.ini";
 
         // 每次从ini中读取多少字节
         private const int MAX_PATH = 260;
@@ -1631,7 +1631,7 @@ namespace ScreenPad_Office
         /// </summary>
         public void IniFile(string INIPath)
         {
-            state = INIPath;
+            iniPath = INIPath;
         }
         #endregion
 
@@ -1652,7 +1652,7 @@ namespace ScreenPad_Office
 
         public void IniWriteValue(string Section, string Key, string Value)
         {
-            WritePrivateProfileString(Section, Key, Value, state);
+            WritePrivateProfileString(Section, Key, Value, iniPath);
         }
         #endregion
 
@@ -1665,7 +1665,7 @@ namespace ScreenPad_Office
         public string IniReadValue(string Section, string Key)
         {
             StringBuilder temp = new StringBuilder(MAX_PATH);
-            GetPrivateProfileString(Section, Key, "", temp, MAX_PATH, state);
+            GetPrivateProfileString(Section, Key, "", temp, MAX_PATH, iniPath);
             return temp.ToString();
         }
         #endregion

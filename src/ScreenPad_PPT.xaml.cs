@@ -51,7 +51,7 @@ namespace ScreenPad_Office
 		}
 
 		// save the state our program.
-		static string state = "C:\\ProgramData\\BRIVERIA\\ScreenXpert\\SeldeLorSetting.ini";
+		static string iniPath = "C:\\ProgramData\\BRIVERIA\\ScreenXpert\\SeldeLorSetting.ini";
 
 		//Btn Image Light
 		public string Img_Text_FontEditor = "pack://application:,,,/Images/Computex/PPT/Light/briveria_sp_ppt_font editor.png";
@@ -251,7 +251,7 @@ namespace ScreenPad_Office
 			// The INI file doubles as the first-run marker. If it is missing, all three link flags
 			// are written as "false" and 108 is sent. Only the exact string "true" counts as
 			// linked; an empty or missing value counts as unlinked.
-			if (System.IO.File.Exists(state))
+			if (System.IO.File.Exists(iniPath))
 			{
 				if (PowerPointFlag == "true")
 				{
@@ -981,7 +981,7 @@ namespace ScreenPad_Office
 			BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_PPT, "FONT_COLOR", BI_BEHAVIOR.Click, BI_PAGES.PPT_TEXT_MENU);
 		}
 
-		private void Btn_FontEditor_DarkRed_Click(object sender, RoutedEventArgs e)
+		private void Btn_FontColor_DarkRed_Click(object sender, RoutedEventArgs e)
 		{
 			pptPlugins.Powerpoint_FontColor(ColorTranslator.ToOle(System.Drawing.Color.FromArgb(192, 0, 0)));
 
@@ -1266,7 +1266,7 @@ namespace ScreenPad_Office
 
 		private void Btn_Numkey_Slash_Click(object sender, RoutedEventArgs e)
 		{
-			numKey.Send_Numkey_Devide();
+			numKey.Send_Numkey_Divide();
 
 			ETWLog.Log.Message("NUMBER_KEY");
 
@@ -1282,9 +1282,9 @@ namespace ScreenPad_Office
 			BI_Numkey_First_Click();
 		}
 
-		private void Btn_Numkey_Substract_Click(object sender, RoutedEventArgs e)
+		private void Btn_Numkey_Subtract_Click(object sender, RoutedEventArgs e)
 		{
-			numKey.Send_Numkey_Substract();
+			numKey.Send_Numkey_Subtract();
 
 			ETWLog.Log.Message("NUMBER_KEY");
 
@@ -1468,12 +1468,12 @@ namespace ScreenPad_Office
 		//settings File
 		public void IniFile(string INIPath)
 		{
-			state = INIPath;
+			iniPath = INIPath;
 		}
 
 		public void IniWriteValue(string Section, string Key, string Value)
 		{
-			WritePrivateProfileString(Section, Key, Value, state);
+			WritePrivateProfileString(Section, Key, Value, iniPath);
 		}
 
 		/// <summary>
@@ -1482,7 +1482,7 @@ namespace ScreenPad_Office
 		public string IniReadValue(string Section, string Key)
 		{
 			StringBuilder temp = new StringBuilder(MAX_PATH);
-			GetPrivateProfileString(Section, Key, "", temp, MAX_PATH, state);
+			GetPrivateProfileString(Section, Key, "", temp, MAX_PATH, iniPath);
 			return temp.ToString();
 		}
 

@@ -129,7 +129,7 @@ namespace ScreenPad_Office
             Grid_FontColor = NewGrid(popOuts, "Grid_FontColor", Visibility.Collapsed);
             Btn_FontEditor_Black = NewButton(Grid_FontColor, "Btn_FontEditor_Black", Btn_FontColor_Black_Click);
             Btn_FontEditor_White = NewButton(Grid_FontColor, "Btn_FontEditor_White", Btn_FontColor_White_Click);
-            Btn_FontEditor_DarkRed = NewButton(Grid_FontColor, "Btn_FontEditor_DarkRed", Btn_FontEditor_DarkRed_Click);
+            Btn_FontEditor_DarkRed = NewButton(Grid_FontColor, "Btn_FontEditor_DarkRed", Btn_FontColor_DarkRed_Click);
             Btn_FontEditor_Red = NewButton(Grid_FontColor, "Btn_FontEditor_Red", Btn_FontColor_Red_Click);
             Btn_FontEditor_Orange = NewButton(Grid_FontColor, "Btn_FontEditor_Orange", Btn_FontColor_Orange_Click);
             Btn_FontEditor_Yellow = NewButton(Grid_FontColor, "Btn_FontEditor_Yellow", Btn_FontColor_Yellow_Click);
@@ -262,7 +262,7 @@ namespace ScreenPad_Office
             Btn_Numkey_1 = NewRepeatButton(NumKey, "Btn_Numkey_1", Btn_Numkey_1_Click);
             Btn_Numkey_2 = NewRepeatButton(NumKey, "Btn_Numkey_2", Btn_Numkey_2_Click);
             Btn_Numkey_3 = NewRepeatButton(NumKey, "Btn_Numkey_3", Btn_Numkey_3_Click);
-            Btn_Numkey_minus = NewRepeatButton(NumKey, "Btn_Numkey_minus", Btn_Numkey_Substract_Click);
+            Btn_Numkey_minus = NewRepeatButton(NumKey, "Btn_Numkey_minus", Btn_Numkey_Subtract_Click);
             Btn_Numkey_percent = NewRepeatButton(NumKey, "Btn_Numkey_percent", Btn_Numkey_Percent_Click);
             Btn_Numkey_0 = NewRepeatButton(NumKey, "Btn_Numkey_0", Btn_Numkey_0_Click);
             Btn_Numkey_Dot = NewRepeatButton(NumKey, "Btn_Numkey_Dot", Btn_Numkey_Dot_Click);

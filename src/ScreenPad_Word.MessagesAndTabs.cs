@@ -379,7 +379,7 @@ namespace ScreenPad_Office
 			}
 			if (Grid_Bullets.Visibility == Visibility.Visible)
 			{
-				isBulltes = false;
+				isBullets = false;
 				Btn_Home_Bullets.Style = (Style)Application.Current.Resources["Style_Button_ImageButtonPressedWithBlueRectangle"];
 				Theme = FindResource("Theme") as String;
 				if (Theme == "Dark")

@@ -14,7 +14,7 @@ namespace ScreenPad_Office
         /// Absolute path of a per-machine settings file. It is static, so it is shared by all
         /// instances of this window.
         /// </summary>
-        private static string state = @"C:\ProgramData\BRIVERIA\ScreenXpert\SeldeLorSetting.ini";
+        private static string iniPath = @"C:\ProgramData\BRIVERIA\ScreenXpert\SeldeLorSetting.ini";
 
         internal struct COPYDATASTRUCT
         {

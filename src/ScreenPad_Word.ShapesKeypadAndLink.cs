@@ -258,7 +258,7 @@ namespace ScreenPad_Office
 
         private void Btn_Numkey_Slash_Click(object sender, RoutedEventArgs e)
         {
-            numKey.Send_Numkey_Devide();
+            numKey.Send_Numkey_Divide();
             ETWLog.Log.Message("NUMBER_KEY");
             BI_Numkey_First_Click();
         }
@@ -270,9 +270,9 @@ namespace ScreenPad_Office
             BI_Numkey_First_Click();
         }
 
-        private void Btn_Numkey_Substract_Click(object sender, RoutedEventArgs e)
+        private void Btn_Numkey_Subtract_Click(object sender, RoutedEventArgs e)
         {
-            numKey.Send_Numkey_Substract();
+            numKey.Send_Numkey_Subtract();
             ETWLog.Log.Message("NUMBER_KEY");
             BI_Numkey_First_Click();
         }
@@ -513,14 +513,14 @@ namespace ScreenPad_Office
         /// Stores the INI path that every later read and write passes to the profile API. It must
         /// be called before any of them.
         /// </summary>
-        public void IniFile(string INIPath)  //state == 檔案路徑
+        public void IniFile(string INIPath)  //iniPath == 檔案路徑
         {
-            state = INIPath;
+            iniPath = INIPath;
         }
 
         public void IniWriteValue(string Section, string Key, string Value)
         {                                        //'Section'         Key              'Value    filePath為 檔案路徑(INI存檔位置)
-            WritePrivateProfileString(Section, Key, Value, state);
+            WritePrivateProfileString(Section, Key, Value, iniPath);
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace ScreenPad_Office
         public string IniReadValue(string Section, string Key)
         {
             StringBuilder result = new StringBuilder(MAX_PATH);
-            GetPrivateProfileString(Section, Key, "", result, MAX_PATH, state);
+            GetPrivateProfileString(Section, Key, "", result, MAX_PATH, iniPath);
             return result.ToString();
         }
 
@@ -581,14 +581,14 @@ namespace ScreenPad_Office
 
         /// <summary>
         /// The order is: persist "false" to the INI file, notify the service, send BI, then swap
-        /// the buttons. The INI write uses the path held in state, so IniFile must have set it
+        /// the buttons. The INI write uses the path held in iniPath, so IniFile must have set it
         /// before this runs.
         /// </summary>
         private void Word_Btn_Unlink_Click(object sender, RoutedEventArgs e)
         {
          
             //寫入狀態
-            WritePrivateProfileString("SetWordFlag", "flag", "false", state);   //變更狀態為False   //存到ini檔
+            WritePrivateProfileString("SetWordFlag", "flag", "false", iniPath);   //變更狀態為False   //存到ini檔
             // Sends the same message as link-confirm. The service can tell the two apart only by
             // reading the flag that was just written to the INI file, so the write has to come
             // first.
@@ -613,7 +613,7 @@ namespace ScreenPad_Office
         private void Word_Button_Link_Confirm(object sender, RoutedEventArgs e)
         {
             //寫入狀態
-            WritePrivateProfileString("SetWordFlag", "flag", "true", state);    //變更狀態為True   //存到ini檔
+            WritePrivateProfileString("SetWordFlag", "flag", "true", iniPath);    //變更狀態為True   //存到ini檔
             SendMessageManager.SendMessageTimeoutEx("BriveriaFeatureService", (uint)MsgCenter.UPDATE_OFFICE_SELDELORSETTING, "", 0); 
 
             //send BI 

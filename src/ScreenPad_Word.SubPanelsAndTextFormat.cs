@@ -213,7 +213,7 @@ namespace ScreenPad_Office
             BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "FONT_COLOR", BI_BEHAVIOR.Click, BI_PAGES.SCREENXPERT_OFFICE_WORD, 1);
         }
 
-        private void Btn_FontEditor_DarkRed_Click(object sender, RoutedEventArgs e) {
+        private void Btn_FontColor_DarkRed_Click(object sender, RoutedEventArgs e) {
             System.Console.WriteLine("Btn_FontColor_DarkRed_Click");
             wordPlugins.Word_FontColor(0xC0);
             ETWLog.Log.Message("FONT_COLOR");
@@ -297,8 +297,8 @@ namespace ScreenPad_Office
             BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "FONT_COLOR", BI_BEHAVIOR.Click, BI_PAGES.SCREENXPERT_OFFICE_WORD, 1);
         }
 
-        private void Btn_FontColor_Grown_Click(object sender, RoutedEventArgs e) {
-            System.Console.WriteLine("Btn_FontColor_Grown_Click");
+        private void Btn_FontColor_Brown_Click(object sender, RoutedEventArgs e) {
+            System.Console.WriteLine("Btn_FontColor_Brown_Click");
             wordPlugins.Word_FontColor(0x5A6B7E);
             ETWLog.Log.Message("FONT_COLOR");
             BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "FONT_COLOR", BI_BEHAVIOR.Click, BI_PAGES.SCREENXPERT_OFFICE_WORD, 1);

@@ -30,7 +30,7 @@ namespace ScreenPad_Office
         private bool isFontColor = false;
         private bool isHighlightColor = false;
         private bool isNumbering = false;
-        private bool isBulltes = false;
+        private bool isBullets = false;
         private System.Windows.Point lastPoint_FontSize;
         private System.Windows.Point lastPoint_ScaleItem;
         private bool isScaleItem = false;
@@ -263,7 +263,7 @@ namespace ScreenPad_Office
 
             // When the config file exists, its flag decides which of Link and UnLink is visible.
             // Exactly one of the two buttons is shown in either branch.
-            if (File.Exists(state))
+            if (File.Exists(iniPath))
             {
                 if (WordFlag == "true")
                 {
@@ -281,9 +281,9 @@ namespace ScreenPad_Office
                 // With no config file, all three application flags are written as "false"
                 // together, so later reads by the Word, Excel or PowerPoint panels find a defined
                 // value. The buttons are left at whatever the XAML declares.
-                WritePrivateProfileString("SetWordFlag", "flag", "false", state);
-                WritePrivateProfileString("SetExcelFlag", "flag", "false", state);
-                WritePrivateProfileString("SetPowerPointFlag", "flag", "false", state);
+                WritePrivateProfileString("SetWordFlag", "flag", "false", iniPath);
+                WritePrivateProfileString("SetExcelFlag", "flag", "false", iniPath);
+                WritePrivateProfileString("SetPowerPointFlag", "flag", "false", iniPath);
 
                 // This message goes out only on the first-run path, when the config file did not
                 // exist yet.
