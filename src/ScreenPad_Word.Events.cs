@@ -540,7 +540,7 @@ namespace ScreenPad_Office
 
         private void Btn_View_ReadMode_Click(object sender, RoutedEventArgs e)
         {
-            Console.WriteLine("Btn_View_PrintLayout_Click");
+            Console.WriteLine("Btn_View_ReadMode_Click");
             // Code 1 is what this button sends for read mode.
             wordPlugins.Word_ViewLayout(1);
             ETWLog.Log.Message("READ_MODE");

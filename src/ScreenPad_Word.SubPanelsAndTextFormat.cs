@@ -196,7 +196,7 @@ namespace ScreenPad_Office
         /// recorded.
         /// </summary>
         private void Btn_FontColor_Black_Click(object sender, RoutedEventArgs e) {
-            System.Console.WriteLine("Btn_FontEditor_Strikethrough_Click");
+            System.Console.WriteLine("Btn_FontColor_Black_Click");
             // Zero is a valid colour value here, not a "no colour" marker. Automatic colour is not
             // offered among these buttons.
             wordPlugins.Word_FontColor(0);
@@ -205,7 +205,7 @@ namespace ScreenPad_Office
         }
 
         private void Btn_FontColor_White_Click(object sender, RoutedEventArgs e) {
-            System.Console.WriteLine("Btn_FontEditor_Strikethrough_Click");
+            System.Console.WriteLine("Btn_FontColor_White_Click");
             // The largest value among these buttons. All the values fit in 24 bits, one byte per
             // channel.
             wordPlugins.Word_FontColor(0xFFFFFF);
@@ -345,7 +345,7 @@ namespace ScreenPad_Office
         }
 
         private void Btn_TextHighlightColor_BrightGreen_Click(object sender, RoutedEventArgs e) {
-            System.Console.WriteLine("Btn_TextHighlightColor_Green_Click");
+            System.Console.WriteLine("Btn_TextHighlightColor_BrightGreen_Click");
             wordPlugins.Word_FillColor(WdColorIndex.wdBrightGreen);
             ETWLog.Log.Message("TEXT_HL_COLOR");
             BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_WORD, "TEXT_HL_COLOR", BI_BEHAVIOR.Click, BI_PAGES.SCREENXPERT_OFFICE_WORD, 1);

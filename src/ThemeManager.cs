@@ -59,7 +59,7 @@ namespace ScreenPad_Office
             // Each call adds another dictionary instead of replacing the earlier one. The last
             // merged dictionary wins when keys collide.
             app.Resources.MergedDictionaries.Add(dict);
-            LogManager.Log("SetLanguageDictionary end", nameof(SetThemeDictionary));
+            LogManager.Log("SetThemeDictionary end", nameof(SetThemeDictionary));
         }
       
         /// <summary>
