@@ -30,7 +30,7 @@ namespace ScreenPad_Office
         public string Img_Home_FontEditor = "pack://application:,,,/Images/Computex/Excel/Light/briveria_sp_excel_font editor.png";
         public string Img_Home_FontSize = "pack://application:,,,/Images/Computex/Excel/Light/briveria_sp_excel_font size.png";
         public string Img_Home_FontColor = "pack://application:,,,/Images/Computex/Excel/Light/briveria_excel_Font color.png";
-        public string Img_Home_FilltColor = "pack://application:,,,/Images/Computex/Excel/Light/briveria_excel_Fill color.png";
+        public string Img_Home_FillColor = "pack://application:,,,/Images/Computex/Excel/Light/briveria_excel_Fill color.png";
         public string Img_Home_Borders = "pack://application:,,,/Images/Computex/Excel/Light/briveria_sp_excel_borders_borders.png";
         public string Img_Home_Align = "pack://application:,,,/Images/Computex/Excel/Light/briveria_sp_excel_align_align.png";
         public string Img_Home_Insert = "pack://application:,,,/Images/Computex/Excel/Light/briveria_sp_excel_insert rows _ columns_Insert rows _ columns.png";
@@ -93,8 +93,8 @@ namespace ScreenPad_Office
 
         public string Img_Numkey_Dot = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_dot_light.png";
         public string Img_Numkey_Enter = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_enter_light.png";
-        public string Img_Numkey_except = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_except_light.png";
-        public string Img_Numkey_mutiple = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_x_light.png";
+        public string Img_Numkey_Divide = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_except_light.png";
+        public string Img_Numkey_Multiply = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_x_light.png";
         public string Img_Numkey_minus = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_minus_light.png";
         public string Img_Numkey_Equal = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_equal_light.png";
         public string Img_Numkey_Percent = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk__light.png";
@@ -378,7 +378,7 @@ namespace ScreenPad_Office
                     {
                         // Excel in the foreground removes both masks so the panel is usable.
                         Mask_Excel.Visibility = Visibility.Hidden;
-                        ForgroundNotTargetMask.Visibility = Visibility.Hidden;
+                        ForegroundNotTargetMask.Visibility = Visibility.Hidden;
                     }
                     else if (st.data == "OTHER")
                     {
@@ -386,7 +386,7 @@ namespace ScreenPad_Office
                         // keypad while either is open.
                         if ((Excel_LinkBG.Visibility != Visibility.Visible) && (NumKey.Visibility != Visibility.Visible))
                         {
-                            ForgroundNotTargetMask.Visibility = Visibility.Visible;
+                            ForegroundNotTargetMask.Visibility = Visibility.Visible;
                         }
                         // Any foreground change away from Excel also checks whether Excel is still
                         // open. FindExcelWindow shuts the panel down if it is not.
@@ -529,15 +529,15 @@ namespace ScreenPad_Office
             if (Grid_FillColor.Visibility == Visibility.Visible)
             {
                 isFillColor = false;
-                Btn_Home_FilltColor.Style = Application.Current.Resources["Style_Button_ImageButtonPressedWithGreenRectangle"] as Style;
+                Btn_Home_FillColor.Style = Application.Current.Resources["Style_Button_ImageButtonPressedWithGreenRectangle"] as Style;
                 Theme = this.FindResource("Theme") as string;
                 if (Theme == "Dark")
                 {
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 255, 255, 255);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 255, 255, 255);
                 }
                 else
                 {
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 0, 0);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 0, 0);
                 }
                 Grid_FillColor.Visibility = Visibility.Hidden;
             }
@@ -841,11 +841,11 @@ namespace ScreenPad_Office
             Theme = this.FindResource("Theme") as string;
             if (Theme == "Dark")
             {
-                ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 64, 255, 96);
+                ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 64, 255, 96);
             }
             else
             {
-                ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 115, 57);
+                ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 115, 57);
             }
             Grid_FillColor.Visibility = Visibility.Visible;
         }
@@ -1576,7 +1576,7 @@ namespace ScreenPad_Office
         {
             Excel_LinkBG.Visibility = Visibility.Visible;
             Excel_LinkKey.Visibility = Visibility.Visible;
-            ForgroundNotTargetMask.Visibility = Visibility.Hidden;
+            ForegroundNotTargetMask.Visibility = Visibility.Hidden;
         }
 
         private void Excel_Btn_Unlink_Click(object sender, RoutedEventArgs e)
@@ -1588,7 +1588,7 @@ namespace ScreenPad_Office
             BIManager.BISendEventNoWait(BI_SUBJECTS.SCREENXPERT_OFFICE_EXCEL, "LINK_DISABLE", BI_BEHAVIOR.Click, BI_PAGES.SELDELOR_EXCEL_CONTROLLER_PAGE, 1);
             Excel_Btn_UnLink.Visibility = Visibility.Hidden;
             Excel_Btn_Link.Visibility = Visibility.Visible;
-            ForgroundNotTargetMask.Visibility = Visibility.Hidden;
+            ForegroundNotTargetMask.Visibility = Visibility.Hidden;
         }
 
         private void Excel_Button_Link_Confirm(object sender, RoutedEventArgs e)
@@ -1602,7 +1602,7 @@ namespace ScreenPad_Office
             Excel_LinkKey.Visibility = Visibility.Hidden;
             Excel_Btn_UnLink.Visibility = Visibility.Visible;
             Excel_Btn_Link.Visibility = Visibility.Hidden;
-            ForgroundNotTargetMask.Visibility = Visibility.Hidden;
+            ForegroundNotTargetMask.Visibility = Visibility.Hidden;
 
         }
 
@@ -1610,7 +1610,7 @@ namespace ScreenPad_Office
         {
             Excel_LinkBG.Visibility = Visibility.Hidden;
             Excel_LinkKey.Visibility = Visibility.Hidden;
-            ForgroundNotTargetMask.Visibility = Visibility.Hidden;
+            ForegroundNotTargetMask.Visibility = Visibility.Hidden;
         }
         #endregion
 
@@ -1880,7 +1880,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 64, 255, 96);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 255, 255, 255);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 255, 255, 255);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 255, 255, 255);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 255, 255, 255);
@@ -1892,7 +1892,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 0, 115, 57);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 0, 0, 0);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 0, 0, 0);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 0, 0);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 0, 0, 0);
@@ -1910,7 +1910,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 64, 255, 96);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 255, 255, 255);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 255, 255, 255);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 255, 255, 255);
@@ -1922,7 +1922,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 0, 115, 57);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 0, 0, 0);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 0, 0);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 0, 0, 0);
@@ -1940,7 +1940,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 255, 255, 255);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 64, 255, 96);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 255, 255, 255);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 255, 255, 255);
@@ -1952,7 +1952,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 0, 0, 0);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 0, 115, 57);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 0, 0);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 0, 0, 0);
@@ -1970,7 +1970,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 255, 255, 255);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 255, 255, 255);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 64, 255, 96);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 64, 255, 96);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 255, 255, 255);
@@ -1982,7 +1982,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 0, 0, 0);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 0, 0, 0);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 115, 57);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 115, 57);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 0, 0, 0);
@@ -2000,7 +2000,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 255, 255, 255);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 255, 255, 255);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 255, 255, 255);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 64, 255, 96);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 255, 255, 255);
@@ -2012,7 +2012,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 0, 0, 0);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 0, 0, 0);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 0, 0);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 0, 115, 57);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 0, 0, 0);
@@ -2030,7 +2030,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 255, 255, 255);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 255, 255, 255);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 255, 255, 255);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 64, 255, 96);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 255, 255, 255);
@@ -2042,7 +2042,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 0, 0, 0);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 0, 0, 0);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 0, 0);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 0, 115, 57);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 0, 0, 0);
@@ -2060,7 +2060,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 255, 255, 255);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 255, 255, 255);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 255, 255, 255);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 64, 255, 96);
@@ -2072,7 +2072,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 0, 0, 0);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 0, 0, 0);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 0, 0);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 0, 115, 57);
@@ -2090,7 +2090,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 255, 255, 255);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 255, 255, 255);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 255, 255, 255);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 255, 255, 255);
@@ -2102,7 +2102,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 0, 0, 0);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 0, 0, 0);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 0, 0);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 0, 0, 0);
@@ -2119,7 +2119,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 255, 255, 255);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 255, 255, 255);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 255, 255, 255);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 255, 255, 255);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 255, 255, 255);
@@ -2131,7 +2131,7 @@ namespace ScreenPad_Office
                     ThemeManager.ChangePixelColor(Btn_Home_FontEditor, Img_Home_FontEditor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 0, 0, 0);
                     ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 0, 0, 0);
-                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 0, 0);
+                    ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Align, Img_Home_Align, 0, 0, 0);
                     ThemeManager.ChangePixelColor(Btn_Home_Insert, Img_Home_Insert, 0, 0, 0);
@@ -2159,7 +2159,7 @@ namespace ScreenPad_Office
                 ThemeManager.ChangePixelColor(Btn_FontEditor_Strikethrough, Img_font_editor_strikethrough, 255, 255, 255);
                 ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 255, 255, 255);
                 ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 255, 255, 255);
-                ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 255, 255, 255);
+                ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 255, 255, 255);
                 ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 255, 255, 255);
                 ThemeManager.ChangePixelColor(Btn_Borders_Top, Img_borders_top, 255, 255, 255);
                 ThemeManager.ChangePixelColor(Btn_Borders_Bottom, Img_borders_bottom, 255, 255, 255);
@@ -2204,7 +2204,7 @@ namespace ScreenPad_Office
                 ThemeManager.ChangePixelColor(Btn_FontEditor_Strikethrough, Img_font_editor_strikethrough, 0, 0, 0);
                 ThemeManager.ChangePixelColor(Btn_Home_FontSize, Img_Home_FontSize, 0, 0, 0);
                 ThemeManager.ChangePixelDoubleColor(Btn_Home_FontColor, Img_Home_FontColor, 0, 0, 0);
-                ThemeManager.ChangePixelDoubleColor(Btn_Home_FilltColor, Img_Home_FilltColor, 0, 0, 0);
+                ThemeManager.ChangePixelDoubleColor(Btn_Home_FillColor, Img_Home_FillColor, 0, 0, 0);
                 ThemeManager.ChangePixelColor(Btn_Home_Borders, Img_Home_Borders, 0, 0, 0);
                 ThemeManager.ChangePixelColor(Btn_Borders_Top, Img_borders_top, 0, 0, 0);
                 ThemeManager.ChangePixelColor(Btn_Borders_Bottom, Img_borders_bottom, 0, 0, 0);

@@ -109,8 +109,8 @@ namespace ScreenPad_Office
 		public string Img_Numkey_Comma = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_comma_light.png";
 		public string Img_Numkey_Dot = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_dot_light.png";
 		public string Img_Numkey_Enter = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_enter_light.png";
-		public string Img_Numkey_except = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_except_light.png";
-		public string Img_Numkey_mutiple = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_x_light.png";
+		public string Img_Numkey_Divide = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_except_light.png";
+		public string Img_Numkey_Multiply = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_x_light.png";
 		public string Img_Numkey_minus = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_minus_light.png";
 		public string Img_Numkey_Equal = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_equal_light.png";
 		public string Img_Numkey_Percent = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk__light.png";
@@ -495,7 +495,7 @@ namespace ScreenPad_Office
 								}
 
 								Mask_PowerPoint.Visibility = Visibility.Collapsed;
-								ForgroundNotTargetMask.Visibility = Visibility.Collapsed;
+								ForegroundNotTargetMask.Visibility = Visibility.Collapsed;
 
 							}
 							else if (Command.data == "OTHER")
@@ -504,7 +504,7 @@ namespace ScreenPad_Office
 								// open, so it does not cover an overlay the user is working in.
 								if ((PPT_LinkBG.Visibility == Visibility.Collapsed) && (NumKey.Visibility == Visibility.Collapsed))
 								{
-									ForgroundNotTargetMask.Visibility = Visibility.Visible;
+									ForegroundNotTargetMask.Visibility = Visibility.Visible;
 								}
 
 								// 偵測 PowerPoint 是否已經全部關閉
@@ -1423,7 +1423,7 @@ namespace ScreenPad_Office
 			// is pressed.
 			PPT_LinkBG.Visibility = Visibility.Visible;
 			PPT_LinkKey.Visibility = Visibility.Visible;
-			ForgroundNotTargetMask.Visibility = Visibility.Collapsed;
+			ForegroundNotTargetMask.Visibility = Visibility.Collapsed;
 		}
 
 		private void PPT_Btn_Unlink_Click(object sender, RoutedEventArgs e)
@@ -1437,7 +1437,7 @@ namespace ScreenPad_Office
 
 			PPT_Btn_UnLink.Visibility = Visibility.Collapsed;
 			PPT_Btn_Link.Visibility = Visibility.Visible;
-			ForgroundNotTargetMask.Visibility = Visibility.Collapsed;
+			ForegroundNotTargetMask.Visibility = Visibility.Collapsed;
 		}
 
 		private void PPT_Button_Link_Confirm(object sender, RoutedEventArgs e)
@@ -1454,7 +1454,7 @@ namespace ScreenPad_Office
 			PPT_Btn_UnLink.Visibility = Visibility.Visible;
 			PPT_Btn_Link.Visibility = Visibility.Collapsed;
 
-			ForgroundNotTargetMask.Visibility = Visibility.Collapsed;
+			ForegroundNotTargetMask.Visibility = Visibility.Collapsed;
 		}
 
 		private void PPT_Button_Link_Cancel(object sender, RoutedEventArgs e)
@@ -1462,7 +1462,7 @@ namespace ScreenPad_Office
 			PPT_LinkBG.Visibility = Visibility.Collapsed;
 			PPT_LinkKey.Visibility = Visibility.Collapsed;
 
-			ForgroundNotTargetMask.Visibility = Visibility.Collapsed;
+			ForegroundNotTargetMask.Visibility = Visibility.Collapsed;
 		}
 
 		//settings File

@@ -49,15 +49,15 @@ namespace ScreenPad_Office
         internal Button Btn_Row2BG, Btn_Numkey_NumLK;
 
         internal RepeatButton Btn_Minus, Btn_Plus;
-        internal RepeatButton Btn_Numkey_7, Btn_Numkey_8, Btn_Numkey_9, Btn_Numkey_except, Btn_Numkey_delete;
-        internal RepeatButton Btn_Numkey_4, Btn_Numkey_5, Btn_Numkey_6, Btn_Numkey_mutiple;
+        internal RepeatButton Btn_Numkey_7, Btn_Numkey_8, Btn_Numkey_9, Btn_Numkey_Divide, Btn_Numkey_delete;
+        internal RepeatButton Btn_Numkey_4, Btn_Numkey_5, Btn_Numkey_6, Btn_Numkey_Multiply;
         internal RepeatButton Btn_Numkey_1, Btn_Numkey_2, Btn_Numkey_3, Btn_Numkey_minus, Btn_Numkey_percent;
         internal RepeatButton Btn_Numkey_0, Btn_Numkey_Dot, Btn_Numkey_Comma, Btn_Numkey_Enter, Btn_Numkey_Add, Btn_Numkey_Equal;
 
         internal Grid Grid_Home_Text, Grid_Home_Shape, Grid_Insert, Grid_View;
         internal Grid Grid_FontEditor, Grid_FontSize, Grid_FontColor, Grid_TextHighlightColor, Grid_Numbering, Grid_Bullets;
         internal Grid Grid_ScaleItem, Grid_RotateItem, Grid_WrapText, Grid_AddPageNumbers, Grid_InsertSymbols, Grid_ViewView;
-        internal Grid Word_LinkBG, Word_LinkKey, NumKey, ForgroundNotTargetMask, Mask_Word, Word_NotFound_BG, APP_Key;
+        internal Grid Word_LinkBG, Word_LinkKey, NumKey, ForegroundNotTargetMask, Mask_Word, Word_NotFound_BG, APP_Key;
 
         /// <summary>
         /// Builds the whole tree in code. Children added later sit above earlier ones in the same
@@ -253,12 +253,12 @@ namespace ScreenPad_Office
             Btn_Numkey_7 = NewRepeatButton(NumKey, "Btn_Numkey_7", Btn_Numkey_7_Click);
             Btn_Numkey_8 = NewRepeatButton(NumKey, "Btn_Numkey_8", Btn_Numkey_8_Click);
             Btn_Numkey_9 = NewRepeatButton(NumKey, "Btn_Numkey_9", Btn_Numkey_9_Click);
-            Btn_Numkey_except = NewRepeatButton(NumKey, "Btn_Numkey_except", Btn_Numkey_Slash_Click);
+            Btn_Numkey_Divide = NewRepeatButton(NumKey, "Btn_Numkey_Divide", Btn_Numkey_Slash_Click);
             Btn_Numkey_delete = NewRepeatButton(NumKey, "Btn_Numkey_delete", Btn_Numkey_Delete_Click);
             Btn_Numkey_4 = NewRepeatButton(NumKey, "Btn_Numkey_4", Btn_Numkey_4_Click);
             Btn_Numkey_5 = NewRepeatButton(NumKey, "Btn_Numkey_5", Btn_Numkey_5_Click);
             Btn_Numkey_6 = NewRepeatButton(NumKey, "Btn_Numkey_6", Btn_Numkey_6_Click);
-            Btn_Numkey_mutiple = NewRepeatButton(NumKey, "Btn_Numkey_mutiple", Btn_Numkey_Multiply_Click);
+            Btn_Numkey_Multiply = NewRepeatButton(NumKey, "Btn_Numkey_Multiply", Btn_Numkey_Multiply_Click);
             Btn_Numkey_1 = NewRepeatButton(NumKey, "Btn_Numkey_1", Btn_Numkey_1_Click);
             Btn_Numkey_2 = NewRepeatButton(NumKey, "Btn_Numkey_2", Btn_Numkey_2_Click);
             Btn_Numkey_3 = NewRepeatButton(NumKey, "Btn_Numkey_3", Btn_Numkey_3_Click);
@@ -272,7 +272,7 @@ namespace ScreenPad_Office
             Btn_Numkey_Equal = NewRepeatButton(NumKey, "Btn_Numkey_Equal", Btn_Numkey_Equal_Click);
             Btn_Numkey_NumLK = NewButton(NumKey, "Btn_Numkey_NumLK", Btn_Numkey_NumLK_Click, "NumLK");
 
-            ForgroundNotTargetMask = NewGrid(root, "ForgroundNotTargetMask", Visibility.Collapsed);
+            ForegroundNotTargetMask = NewGrid(root, "ForegroundNotTargetMask", Visibility.Collapsed);
 
             Mask_Word = NewGrid(root, "Mask_Word", Visibility.Collapsed);
             Mask_Btn_Close = NewButton(Mask_Word, "Mask_Btn_Close", Btn_Close_Click);

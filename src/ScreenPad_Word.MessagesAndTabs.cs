@@ -185,7 +185,7 @@ namespace ScreenPad_Office
 						}
 						// The "not the target" mask is lowered whenever Word comes to the front,
 						// even if connecting failed.
-						ForgroundNotTargetMask.Visibility = Visibility.Collapsed;
+						ForegroundNotTargetMask.Visibility = Visibility.Collapsed;
 					}
 					if (mytype.data == "OTHER")
 					{
@@ -193,7 +193,7 @@ namespace ScreenPad_Office
 						// keypad is showing, so it never covers either of them.
 						if (Word_LinkBG.Visibility == System.Windows.Visibility.Collapsed && NumKey.Visibility == System.Windows.Visibility.Collapsed)
 						{
-							ForgroundNotTargetMask.Visibility = Visibility.Visible;
+							ForegroundNotTargetMask.Visibility = Visibility.Visible;
 						}
 
 						IntPtr hWnd = IntPtr.Zero;

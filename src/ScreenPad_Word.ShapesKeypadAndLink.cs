@@ -576,7 +576,7 @@ namespace ScreenPad_Office
         {
             Word_LinkBG.Visibility = Visibility.Visible;
             Word_LinkKey.Visibility = Visibility.Visible;
-            ForgroundNotTargetMask.Visibility = Visibility.Collapsed;
+            ForegroundNotTargetMask.Visibility = Visibility.Collapsed;
         }
 
         /// <summary>
@@ -602,7 +602,7 @@ namespace ScreenPad_Office
 
             Word_Btn_UnLink.Visibility = Visibility.Collapsed;
             Word_Btn_Link.Visibility = Visibility.Visible;
-            ForgroundNotTargetMask.Visibility = Visibility.Collapsed;
+            ForegroundNotTargetMask.Visibility = Visibility.Collapsed;
 
         }
 
@@ -628,14 +628,14 @@ namespace ScreenPad_Office
             Word_LinkKey.Visibility = Visibility.Collapsed;
             Word_Btn_UnLink.Visibility = Visibility.Visible;
             Word_Btn_Link.Visibility = Visibility.Collapsed;
-            ForgroundNotTargetMask.Visibility = Visibility.Collapsed;
+            ForegroundNotTargetMask.Visibility = Visibility.Collapsed;
         }
 
         private void Word_Button_Link_Cancel(object sender, RoutedEventArgs e)
         {
             Word_LinkBG.Visibility = Visibility.Collapsed;
             Word_LinkKey.Visibility = Visibility.Collapsed;
-            ForgroundNotTargetMask.Visibility = Visibility.Collapsed;
+            ForegroundNotTargetMask.Visibility = Visibility.Collapsed;
 
         }
 

@@ -175,8 +175,8 @@ namespace ScreenPad_Office
         public string Img_Numkey_Comma = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_comma_light.png";
         public string Img_Numkey_Dot = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_dot_light.png";
         public string Img_Numkey_Enter = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_enter_light.png";
-        public string Img_Numkey_except = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_except_light.png";
-        public string Img_Numkey_mutiple = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_x_light.png";
+        public string Img_Numkey_Divide = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_except_light.png";
+        public string Img_Numkey_Multiply = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_x_light.png";
         public string Img_Numkey_minus = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_minus_light.png";
         public string Img_Numkey_Equal = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk_equal_light.png";
         public string Img_Numkey_Percent = "pack://application:,,,/Images/Computex/NumKey/Light/briveria_spnk__light.png";
