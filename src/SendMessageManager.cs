@@ -141,9 +141,9 @@ namespace ScreenPad_Office
                     // Clears the last error first, so a nonzero value read afterwards can only
                     // come from this SendMessageTimeout call.
                     SetLastError(0);
-                    // With flags 0 and a 1000 ms timeout, a hung receiver blocks this worker
+                    // With SMTO_NORMAL and a 1000 ms timeout, a hung receiver blocks this worker
                     // thread for at most one second.
-                    SendMessageTimeout(lTargetHWnd, WM_COPYDATA, (int)functionId, ref cds, 0, 1000, out result);
+                    SendMessageTimeout(lTargetHWnd, WM_COPYDATA, (int)functionId, ref cds, SMTO_NORMAL, 1000, out result);
                     int error = Marshal.GetLastWin32Error();
                     Marshal.FreeCoTaskMem(cds.lpData);
                     if (error != 0)
@@ -179,7 +179,7 @@ namespace ScreenPad_Office
                 cds.lpData = Marshal.StringToCoTaskMemUni(data);
                 cds.cbData = 2 * (_len + 1);
                 SetLastError(0);
-                SendMessageTimeout(lTargetHWnd, WM_COPYDATA, functionId, ref cds, 0, 1000, out result);
+                SendMessageTimeout(lTargetHWnd, WM_COPYDATA, functionId, ref cds, SMTO_NORMAL, 1000, out result);
                 int error = Marshal.GetLastWin32Error();
                 Marshal.FreeCoTaskMem(cds.lpData);
                 if (error != 0)
